@@ -11,7 +11,7 @@ namespace pos
     /// Checkout dialog. The caller reads PaymentMethod (0 cancel, 1 cash, 2 bank card, 3 member
     /// card, 4 credit) and SalesmanId after it closes.
     /// </summary>
-    public class BCLSDForm : Form
+    public partial class BCLSDForm : Form
     {
         public int SalesmanId;
         private IContainer components = null;
@@ -34,7 +34,7 @@ namespace pos
         private Button SZbut;
         private Label label4;
         private ComboBox XSYcombo;
-        public PosDataLib.XSYClass xsyclass = new PosDataLib.XSYClass();
+        public SuperDataLib.XSYClass xsyclass = new SuperDataLib.XSYClass();
         private double ys;
         private double ss;
         private double zl;
@@ -61,7 +61,7 @@ namespace pos
                 xsyclass.con = currentcon;
                 // DisplayMember and ValueMember are set after DataSource. The typed number is
                 // matched on "xsgh", and "id" becomes SalesmanId.
-                XSYcombo.DataSource = xsyclass.GetYGH();
+                XSYcombo.DataSource = xsyclass.GetXSYGH();
                 XSYcombo.DisplayMember = "xsgh";
                 XSYcombo.ValueMember = "id";
             }

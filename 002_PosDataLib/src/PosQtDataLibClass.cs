@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
+using SuperDataLib;
 namespace PosDataLib
 {
     /// <summary>
@@ -1811,7 +1812,7 @@ namespace PosDataLib
                 ///充值金额支付
                 if (fkfs == 3)
                 {
-                    HYTable hytable = new HYTable();
+                    QTKFTBClass hytable = new QTKFTBClass();
                     hytable.con = con;
                     double tmpczje = hytable.GetCZJE(hy_id);
                     // The cash row is written first, and the stored-value deduction is written
@@ -1832,7 +1833,7 @@ namespace PosDataLib
                 /////先充值金额支付
                 if (fkfs == 4)
                 {
-                    HYTable hytable = new HYTable();
+                    QTKFTBClass hytable = new QTKFTBClass();
                     hytable.con = con;
                     double tmcpjj = hytable.GetCZJE(hy_id);
                     if (tmcpjj > ys)

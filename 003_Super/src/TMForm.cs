@@ -1416,8 +1416,8 @@ namespace Super
         /// </summary>
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {
-            Super.TMForm.ReleaseCapture();
-            Super.TMForm.SendMessage(this.Handle, Super.TMForm.WM_SYSCOMMAND, Super.TMForm.SC_MOVE + Super.TMForm.HTCAPTION, 0);
+            TMForm.ReleaseCapture();
+            TMForm.SendMessage(this.Handle, TMForm.WM_SYSCOMMAND, TMForm.SC_MOVE + TMForm.HTCAPTION, 0);
         }
         /// <summary>
         /// Fills both tabs from outside. The name goes to both name boxes and the price to both
