@@ -423,8 +423,8 @@ namespace SuperDataLib
         private string GetSPXSStr(string starttime, string endtime, string ygh,string lsd,int fkff)
         {
             string sql = null;
-            // The result has no CKDateTime column, so a table filled from this SQL cannot be
-            // passed to CreateExecl.
+            // The result has no CKDateTime column, so CreateExecl leaves the time column empty for a
+            // table filled from this SQL.
             if (string.IsNullOrWhiteSpace(ygh) && fkff==0 )
             {
                 //按照条件查询所有

@@ -73,7 +73,7 @@ namespace SuperDataLib
                     Parameters[4].Value = Convert.ToString(Table.Rows[i]["sj"]);
                     Parameters[5].Value = Convert.ToString(Table.Rows[i]["zk"]);
                     Parameters[6].Value = Convert.ToString(Table.Rows[i]["je"]);
-                    Parameters[7].Value = Convert.ToString(Table.Rows[i]["CKDateTime"]);
+                    Parameters[7].Value = Table.Columns.Contains("CKDateTime") ? Convert.ToString(Table.Rows[i]["CKDateTime"]) : "";
                    command.ExecuteNonQuery();
                 }
                 // Rows inserted before a failure stay in the workbook, and the connection is
