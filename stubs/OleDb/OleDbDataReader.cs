@@ -35,16 +35,7 @@ namespace System.Data.OleDb
                 object[] row = new object[count];
                 for (int i = 0; i < count; i++)
                 {
-                    object value;
-                    try
-                    {
-                        value = reader.GetValue(i);
-                    }
-                    catch (FormatException)
-                    {
-                        value = reader.GetString(i);
-                    }
-                    row[i] = value;
+                    row[i] = Raw(reader, i);
                 }
                 rows.Add(row);
             }
@@ -55,6 +46,33 @@ namespace System.Data.OleDb
                 {
                     row[i] = Convert(row[i], types[i]);
                 }
+            }
+        }
+
+        /// <summary>The value as stored when it does not fit the declared type (e.g. text in a Long).</summary>
+        private static object Raw(SqliteDataReader reader, int i)
+        {
+            try
+            {
+                return reader.GetValue(i);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is InvalidCastException)
+            {
+            }
+            try
+            {
+                return reader.GetString(i);
+            }
+            catch (InvalidCastException)
+            {
+            }
+            try
+            {
+                return reader.GetInt64(i);
+            }
+            catch (InvalidCastException)
+            {
+                return reader.GetDouble(i);
             }
         }
 
