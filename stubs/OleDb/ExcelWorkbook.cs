@@ -18,26 +18,29 @@ namespace System.Data.OleDb
         private static readonly Regex Insert = new Regex(@"^\s*insert\s+into\s+\[?([^\]\s(]+)\]?\s*\((.*?)\)\s*values\s*\((.*)\)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         private readonly string file;
-        private HSSFWorkbook workbook;
+        private readonly HSSFWorkbook workbook;
+        private bool changed;
 
+        /// <summary>Opens the workbook, or a new one when the file is not there yet; fails, as Jet
+        /// does, when its folder is missing or the file is no workbook.</summary>
         public ExcelWorkbook(string file)
         {
             this.file = file;
-        }
-
-        private HSSFWorkbook Workbook
-        {
-            get
+            if (!Directory.Exists(Path.GetDirectoryName(Path.GetFullPath(file))))
+                throw new OleDbException("'" + file + "' is not a valid path.", null);
+            if (File.Exists(file))
             {
-                if (workbook == null)
+                try
                 {
-                    if (File.Exists(file))
-                        using (FileStream stream = File.OpenRead(file)) workbook = new HSSFWorkbook(stream);
-                    else
-                        workbook = new HSSFWorkbook();
+                    using (FileStream stream = File.OpenRead(file)) workbook = new HSSFWorkbook(stream);
                 }
-                return workbook;
+                catch (Exception ex)
+                {
+                    throw new OleDbException("External table is not in the expected format.", ex);
+                }
             }
+            else
+                workbook = new HSSFWorkbook();
         }
 
         public int Execute(string sql, OleDbParameterCollection parameters)
@@ -45,19 +48,20 @@ namespace System.Data.OleDb
             Match create = Create.Match(sql);
             if (create.Success)
             {
-                if (Workbook.GetSheet(create.Groups[1].Value) != null)
+                if (workbook.GetSheet(create.Groups[1].Value) != null)
                     throw new OleDbException("Table '" + create.Groups[1].Value + "' already exists.", null);
-                ISheet sheet = Workbook.CreateSheet(create.Groups[1].Value);
+                ISheet sheet = workbook.CreateSheet(create.Groups[1].Value);
                 IRow header = sheet.CreateRow(0);
                 string[] columns = create.Groups[2].Value.Split(',');
                 for (int i = 0; i < columns.Length; i++)
                     header.CreateCell(i).SetCellValue(columns[i].Trim().Split(' ')[0]);
+                changed = true;
                 return 0;
             }
             Match insert = Insert.Match(sql);
             if (insert.Success)
             {
-                ISheet sheet = Workbook.GetSheet(insert.Groups[1].Value);
+                ISheet sheet = workbook.GetSheet(insert.Groups[1].Value);
                 if (sheet == null)
                     throw new OleDbException("The Microsoft Jet database engine could not find the object '" + insert.Groups[1].Value + "'.", null);
                 IRow header = sheet.GetRow(0);
@@ -77,14 +81,16 @@ namespace System.Data.OleDb
                     else
                         row.CreateCell(index).SetCellValue(Convert.ToString(value, CultureInfo.CurrentCulture));
                 }
+                changed = true;
                 return 1;
             }
             throw new OleDbException("The stand-in for the Excel provider takes only CREATE TABLE and INSERT INTO: " + sql, null);
         }
 
+        /// <summary>Writes the workbook if a statement changed it.</summary>
         public void Save()
         {
-            if (workbook == null) return;
+            if (!changed) return;
             using (FileStream stream = File.Create(file)) workbook.Write(stream);
         }
     }
