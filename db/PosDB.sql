@@ -84,5 +84,5 @@ INSERT INTO Set_Table VALUES (100, 500, 1000, 2000, 10, 0, 0, 0, 0);
 INSERT INTO TMSet_Table (id, BSM, SPM, ZSM, XSM) VALUES (1, '', 0, 0, 0), (2, '', 0, 0, 0), (3, '', 0, 0, 0);
 -- Slip 1 gathers receipts, returns without a slip, write-offs and summaries.
 INSERT INTO SPQTXS_Table (id, QTLSH, ygh, HY, SS, KF_id) VALUES (1, 'thh', 0, 0, 0, 1);
--- The first login: employee number 1, password 1, full rights (qx 2).
-INSERT INTO LSH_Table (ygh, id, datatime, ygmc, ygkl, jbxj1, jbxj2, zt, qx) VALUES (1, 1, '2024-01-01 00:00:00', '管理员', '1', 0, 0, 0, 2);
+-- The first login: employee number 1, password 123 (the login screen's hint), full rights (qx 2).
+INSERT INTO LSH_Table (ygh, id, datatime, ygmc, ygkl, jbxj1, jbxj2, zt, qx) VALUES (1, 1, '2024-01-01 00:00:00', '管理员', '123', 0, 0, 0, 2);
