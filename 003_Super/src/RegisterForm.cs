@@ -249,7 +249,8 @@ namespace Super
 
         private void DLbut_Click(object sender, EventArgs e)
         {
-            SendMessage(this.MMBox.Handle, WM_KEYDOWN, 13, 0x1C0001);
+            // Mono does not deliver a posted WM_KEYDOWN, so the Return handler is called directly.
+            MMBox_KeyDown(MMBox, new KeyEventArgs(Keys.Return));
         }
 
         private void MMBox_KeyDown(object sender, KeyEventArgs e)
