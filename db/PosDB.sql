@@ -52,6 +52,13 @@ CREATE TABLE SPRKTemp_Table (id INTEGER, ghs TEXT COLLATE NOCASE, ghs_id INTEGER
 CREATE TABLE SZTM_Table (id INTEGER PRIMARY KEY AUTOINCREMENT, spbm TEXT COLLATE NOCASE, spmc TEXT COLLATE NOCASE,
   spdw TEXT COLLATE NOCASE, spjg REAL, spsl REAL, xj REAL);
 CREATE TABLE BZSPTM_Table (id INTEGER PRIMARY KEY AUTOINCREMENT, spmc TEXT COLLATE NOCASE, sptm TEXT COLLATE NOCASE, jg REAL);
+-- Deleting a stock line deletes its allocations (CKLY_Table.CK_id), as a cascading relationship
+-- does: the code deletes sold lines without touching CKLY_Table (CleanClass's day summary replaces
+-- the deleted lines' allocations with its own; THHHandle.DelRowForSHTB, SPCKTBClass.DelCK).
+CREATE TRIGGER SPCK_Table_Delete AFTER DELETE ON SPCK_Table
+BEGIN
+  DELETE FROM CKLY_Table WHERE CK_id = OLD.id;
+END;
 
 -- A product with its current price (SPZL_Table.dqjg_id). It must not show SPZL_id, SPSL or SPXSJ,
 -- which queries joining it with SPCK_Table name without a table.
