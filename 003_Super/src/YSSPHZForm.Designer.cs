@@ -366,7 +366,14 @@ namespace Super
             "2020",
             "2021",
             "2022",
-            "2023"});
+            "2023",
+            "2024",
+            "2025",
+            "2026",
+            "2027",
+            "2028",
+            "2029",
+            "2030"});
             this.NDcomboBox.Location = new System.Drawing.Point(12, 61);
             this.NDcomboBox.Name = "NDcomboBox";
             this.NDcomboBox.Size = new System.Drawing.Size(67, 20);
