@@ -129,7 +129,7 @@ namespace Super
             this.YMlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.YMlabel.Location = new System.Drawing.Point(535, 63);
             this.YMlabel.Name = "YMlabel";
-            this.YMlabel.Size = new System.Drawing.Size(33, 14);
+            this.YMlabel.Size = new System.Drawing.Size(33, 17);
             this.YMlabel.TabIndex = 32;
             this.YMlabel.Text = "0";
             this.YMlabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -269,7 +269,7 @@ namespace Super
             this.JHJElabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.JHJElabel.Location = new System.Drawing.Point(225, 5);
             this.JHJElabel.Name = "JHJElabel";
-            this.JHJElabel.Size = new System.Drawing.Size(84, 14);
+            this.JHJElabel.Size = new System.Drawing.Size(84, 17);
             this.JHJElabel.TabIndex = 4;
             this.JHJElabel.Text = "0";
             this.JHJElabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -291,7 +291,7 @@ namespace Super
             this.KCJElabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.KCJElabel.Location = new System.Drawing.Point(392, 5);
             this.KCJElabel.Name = "KCJElabel";
-            this.KCJElabel.Size = new System.Drawing.Size(70, 14);
+            this.KCJElabel.Size = new System.Drawing.Size(70, 17);
             this.KCJElabel.TabIndex = 6;
             this.KCJElabel.Text = "0";
             // 

@@ -661,7 +661,7 @@ namespace Super
             this.YMlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.YMlabel.Location = new System.Drawing.Point(548, 76);
             this.YMlabel.Name = "YMlabel";
-            this.YMlabel.Size = new System.Drawing.Size(33, 14);
+            this.YMlabel.Size = new System.Drawing.Size(33, 17);
             this.YMlabel.TabIndex = 6;
             this.YMlabel.Text = "0";
             this.YMlabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -795,7 +795,7 @@ namespace Super
             this.YYElabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.YYElabel.Location = new System.Drawing.Point(179, 5);
             this.YYElabel.Name = "YYElabel";
-            this.YYElabel.Size = new System.Drawing.Size(51, 14);
+            this.YYElabel.Size = new System.Drawing.Size(51, 17);
             this.YYElabel.TabIndex = 4;
             this.YYElabel.Text = "0";
             // 
@@ -827,7 +827,7 @@ namespace Super
             this.LRlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.LRlabel.Location = new System.Drawing.Point(448, 5);
             this.LRlabel.Name = "LRlabel";
-            this.LRlabel.Size = new System.Drawing.Size(45, 14);
+            this.LRlabel.Size = new System.Drawing.Size(45, 17);
             this.LRlabel.TabIndex = 8;
             this.LRlabel.Text = "0";
             // 
@@ -837,7 +837,7 @@ namespace Super
             this.CBlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.CBlabel.Location = new System.Drawing.Point(299, 5);
             this.CBlabel.Name = "CBlabel";
-            this.CBlabel.Size = new System.Drawing.Size(53, 14);
+            this.CBlabel.Size = new System.Drawing.Size(53, 17);
             this.CBlabel.TabIndex = 6;
             this.CBlabel.Text = "0";
             // 

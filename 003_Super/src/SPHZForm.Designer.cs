@@ -131,7 +131,7 @@ namespace Super
             this.YMlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.YMlabel.Location = new System.Drawing.Point(535, 63);
             this.YMlabel.Name = "YMlabel";
-            this.YMlabel.Size = new System.Drawing.Size(33, 14);
+            this.YMlabel.Size = new System.Drawing.Size(33, 17);
             this.YMlabel.TabIndex = 32;
             this.YMlabel.Text = "0";
             this.YMlabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -273,7 +273,7 @@ namespace Super
             this.YYElabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.YYElabel.Location = new System.Drawing.Point(225, 5);
             this.YYElabel.Name = "YYElabel";
-            this.YYElabel.Size = new System.Drawing.Size(84, 14);
+            this.YYElabel.Size = new System.Drawing.Size(84, 17);
             this.YYElabel.TabIndex = 4;
             this.YYElabel.Text = "0";
             this.YYElabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -306,7 +306,7 @@ namespace Super
             this.LRlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.LRlabel.Location = new System.Drawing.Point(548, 5);
             this.LRlabel.Name = "LRlabel";
-            this.LRlabel.Size = new System.Drawing.Size(85, 14);
+            this.LRlabel.Size = new System.Drawing.Size(85, 17);
             this.LRlabel.TabIndex = 8;
             this.LRlabel.Text = "0";
             // 
@@ -316,7 +316,7 @@ namespace Super
             this.CBlabel.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.CBlabel.Location = new System.Drawing.Point(392, 5);
             this.CBlabel.Name = "CBlabel";
-            this.CBlabel.Size = new System.Drawing.Size(70, 14);
+            this.CBlabel.Size = new System.Drawing.Size(70, 17);
             this.CBlabel.TabIndex = 6;
             this.CBlabel.Text = "0";
             // 
