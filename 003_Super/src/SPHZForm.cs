@@ -305,7 +305,7 @@ namespace Super
                 //标题
                 SizeF strf = new SizeF();
                 Font lsfont = new Font("宋体", 12, FontStyle.Bold);
-                String lstitlestr = dateTimePicker1.Text + "日销售商品汇总表";
+                String lstitlestr = dateTimePicker1.Value.ToString("yyyy年M月d日") + "销售商品汇总表";
                 strf = g.MeasureString(lstitlestr, lsfont);
                 PointF pointtitl = new Point((rect.Width - (int)strf.Width) / 2, Marginrect.Top);
                 g.DrawString(lstitlestr, lsfont, blackbrush, pointtitl);
