@@ -39,7 +39,10 @@ namespace Super
             YGHcomboBox.DisplayMember = "ygh";
             YGHcomboBox.ValueMember = "ind";
             YGHcomboBox.FormatString = "000";
-            YGHcomboBox.SelectedValue = regtable.GetZT();
+            if (regtable.GetZT() != 0)
+            {
+                YGHcomboBox.SelectedValue = regtable.GetZT();
+            }
         }
 
         private void HYLRForm_Load(object sender, EventArgs e)
