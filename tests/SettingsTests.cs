@@ -1,11 +1,30 @@
+using System;
 using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
 using Super;
+using SuperDataLib;
 using Xunit;
 
 namespace SuperMarket.Tests
 {
     public class SettingsTests
     {
+        [Fact]
+        public void BackupSettingsWrittenToSetXmlAreWhatTheExitBackupReads()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "003_Super", "Set.xml"), Path.Combine(Application.StartupPath, "Set.xml"), true);
+            SetTable settable = new SetTable();
+            Assert.True(settable.SetHardValuestring("KJBF", 1));
+            Assert.True(settable.SetHardstring("PFPath", @"E:\Bak\PosDB.mdb"));
+            int flag = 0;
+            string paths = null;
+            SetTable st = new SetTable();
+            Assert.True(st.GetHardValue("KJBF", ref flag) && st.GetHardString("PFPath", ref paths));
+            Assert.Equal(1, flag);
+            Assert.Equal(@"E:\Bak\PosDB.mdb", paths);
+        }
+
         [Fact]
         public void Code39DrawsStartCodeAndStopAsNarrowAndWideElements()
         {
