@@ -13,7 +13,7 @@ namespace SuperMarket.Tests
         [Fact]
         public void BackupSettingsWrittenToSetXmlAreWhatTheExitBackupReads()
         {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "003_Super", "Set.xml"), Path.Combine(Application.StartupPath, "Set.xml"), true);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "db", "Set.xml"), Path.Combine(Application.StartupPath, "Set.xml"), true);
             SetTable settable = new SetTable();
             Assert.True(settable.SetHardValuestring("KJBF", 1));
             Assert.True(settable.SetHardstring("PFPath", @"E:\Bak\PosDB.mdb"));
