@@ -324,10 +324,9 @@ namespace SuperDataLib
                         //添加
                         row = sprktemp_table.NewRow();
                         // Only the id == 0 lookup sets maxid; a nonzero id that matches no row
-                        // leaves maxid at 0, so the new row is stored with id 0. With rows of ids
-                        // 3, 5 and 7 and id 0 passed in, the new row takes id 7, the largest live
-                        // id, not 8.
-                        sprkdata.id = maxid;
+                        // leaves maxid at 0, so the new row is stored with id 1. With rows of ids
+                        // 3, 5 and 7 and id 0 passed in, the new row takes id 8.
+                        sprkdata.id = maxid + 1;
                         SetRowData(sprkdata, ref row);
                         sprktemp_table.Rows.Add(row);
                         // After an append, the return value is the new row count, which is the new
@@ -377,7 +376,7 @@ namespace SuperDataLib
                         //添加
 
                         row = sprktemp_table.NewRow();
-                        sprkdata.id = maxid;
+                        sprkdata.id = maxid + 1;
                         SetRowData(sprkdata, ref row);
                         sprktemp_table.Rows.Add(row);
                         rowcount = sprktemp_table.Rows.Count;
