@@ -93,6 +93,11 @@ namespace SuperMarket.Tests
             DataTable tb = sprkclass.GetCurrentTB();
             Assert.Equal(1, tb.Rows.Count);
             Assert.Equal(2.0, (double)tb.Rows[0]["spsl"]);
+            SPRKStruct sprkdata = new SPRKStruct();
+            sprkclass.GetTempTableRowData(0, ref sprkdata);
+            sprkdata.spsl = 5;
+            sprkclass.InsertTempTable(sprkdata);
+            Assert.Equal(1, tb.Rows.Count);
         }
 
         [Fact]

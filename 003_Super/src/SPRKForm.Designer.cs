@@ -254,7 +254,6 @@ namespace Super
             this.SPRKGridView.Size = new System.Drawing.Size(693, 298);
             this.SPRKGridView.TabIndex = 0;
             this.SPRKGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SPRKGridView_CellDoubleClick);
-            this.SPRKGridView.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.SPRKGridView_UserDeletedRow);
             // 
             // HJlab
             // 

@@ -71,6 +71,7 @@ namespace Super
 
             sprktemp_table = sprkclass.GetCurrentTB();
             SPRKGridView.DataSource = sprktemp_table;
+            if (sprktemp_table != null) sprktemp_table.RowDeleted += new DataRowChangeEventHandler(sprktemp_table_RowDeleted);
         }
 
         private void AddGridColumn(string name, string headertext, int width, string format)
@@ -314,7 +315,8 @@ namespace Super
             HJlab.Text = "合计金额:" + hj.ToString("f");
         }
 
-        private void SPRKGridView_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
+        //删除行后重新计算合计
+        private void sprktemp_table_RowDeleted(object sender, DataRowChangeEventArgs e)
         {
             ShowHJ();
         }
@@ -324,7 +326,6 @@ namespace Super
         {
             if (SPRKGridView.CurrentCell == null) return;
             SPRKGridView.Rows.RemoveAt(SPRKGridView.CurrentCell.RowIndex);
-            ShowHJ();
         }
 
         //清空列表

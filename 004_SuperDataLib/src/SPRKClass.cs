@@ -388,9 +388,10 @@ namespace SuperDataLib
                         {
                             // rowcount here is the index that CZTemp_tableRowForSPZL found, so it
                             // points at the matched row before it is overwritten below. An
-                            // existing quantity of 4 becomes 5. Every other field of the row is
-                            // then replaced by the incoming data, including its id.
+                            // existing quantity of 4 becomes 5. Every other field of the row but
+                            // its id is then replaced by the incoming data.
                             sprkdata.spsl = Convert.ToDouble(sprktemp_table.Rows[rowcount]["spsl"]) + 1;
+                            sprkdata.id = Convert.ToInt32(row["id"]);
                             // After a merge the return value is the row count, not the index of
                             // the merged row, so the caller sees the same kind of value as after
                             // an append.
