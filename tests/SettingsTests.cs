@@ -100,7 +100,7 @@ namespace SuperMarket.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar(con, "select count(*) from SPQTXS_Table where id=2")));
             Assert.Equal(1, Convert.ToInt32(Scalar(con, "select count(*) from SPCK_Table where CKYY=1")));
             Assert.Equal(-5.0, Scalar(con, "select SPSL from SPCK_Table where CKYY=1"));
-            Assert.Equal(4.6, (double)Scalar(con, "select SPXSJ from SPCK_Table where CKYY=1"), 4);
+            Assert.Equal(4.6, (double)Scalar(con, "select SPXSJ from SPCK_Table where CKYY=1"));
             Assert.Equal("2026-01-01-2026-01-31销售汇总0", Scalar(con, "select SM from SPCK_Table where CKYY=1"));
             Assert.Equal(5.0, Scalar(con, "select CKSL from CKLY_Table where RK_id=1"));
         }

@@ -54,7 +54,9 @@ namespace System.Data.OleDb
         {
             try
             {
-                return reader.GetValue(i);
+                // Mono.Data.Sqlite gives a REAL column as Single; Jet's Double keeps every digit.
+                object value = reader.GetValue(i);
+                return value is float ? reader.GetDouble(i) : value;
             }
             catch (Exception ex) when (ex is FormatException || ex is InvalidCastException)
             {
