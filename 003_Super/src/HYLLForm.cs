@@ -112,6 +112,17 @@ namespace Super
             catch (Exception) { }
         }
 
+        //刷新列表后仍选中原来的行
+        private void UpdataHYKeepRow()
+        {
+            int row = (HYGridView.CurrentCell != null) ? HYGridView.CurrentCell.RowIndex : 0;
+            UpdataHY();
+            if (row < HYGridView.Rows.Count)
+            {
+                HYGridView.CurrentCell = HYGridView.Rows[row].Cells[0];
+            }
+        }
+
         private void CXbut_Click(object sender, EventArgs e)
         {
             UpdataHY();
@@ -154,21 +165,16 @@ namespace Super
                 YDHJFBox.Text = hytable.GetHYYDHJF(id).ToString();
                 ZTcheckBox.Checked = hytable.GetHYZT(id);
                 CZcheckBox.Checked = hytable.GetHYCZ(id);
-                ShowCZ();
+                //充值记录、余额和欠款
+                CZGridView.DataSource = null;
+                CZGridView.DataSource = qtkftable.GetCurrentTB(id);
+                ZYElab.Text = qtkftable.GetZYE(id).ToString("f");
+                QKElab.Text = qtkftable.GetQKE(id).ToString("f");
                 GWCSlab.Text = "0";
                 GWSLlab.Text = "0";
                 GWJElab.Text = "0.00";
             }
             catch (Exception) { }
-        }
-
-        //显示充值记录、余额和欠款
-        private void ShowCZ()
-        {
-            CZGridView.DataSource = null;
-            CZGridView.DataSource = qtkftable.GetCurrentTB(hyid);
-            ZYElab.Text = qtkftable.GetZYE(hyid).ToString("f");
-            QKElab.Text = qtkftable.GetQKE(hyid).ToString("f");
         }
 
         //保存修改
@@ -193,7 +199,7 @@ namespace Super
                     MessageBox.Show("修改失败!", "提示");
                     return;
                 }
-                UpdataHY();
+                UpdataHYKeepRow();
             }
             catch (Exception) { }
         }
@@ -231,7 +237,7 @@ namespace Super
                     return;
                 }
                 hytable.HYJFQL();
-                UpdataHY();
+                UpdataHYKeepRow();
             }
             catch (Exception) { }
         }
@@ -257,7 +263,7 @@ namespace Super
                 if (qtkftable.InsterCZJE(hyid, 0, regtable.Getygh(regtable.GetZT()), 1, czje))
                 {
                     CZJEBox.Text = "";
-                    ShowCZ();
+                    UpdataHYKeepRow();
                 }
             }
             catch (Exception) { }
@@ -273,7 +279,7 @@ namespace Super
                     return;
                 }
                 qtkftable.UpdataQKCZ(hyid);
-                ShowCZ();
+                UpdataHYKeepRow();
             }
             catch (Exception) { }
         }
