@@ -368,6 +368,7 @@ namespace Super
                 {
                     return;
                 }
+                // Storeroom 1, as receipts and points redemption write it.
                 if (!kcclass.SPBS(spid, bssl, 1))
                 {
                     MessageBox.Show("失败!", "提示");
