@@ -61,6 +61,7 @@ namespace pos
             col.Width = width;
             // Grid rows must keep the table's order: their index is the sale table's row index.
             col.SortMode = DataGridViewColumnSortMode.NotSortable;
+            col.DefaultCellStyle.Format = "0.####";
             this.PosSpDataGrid.Columns.Add(col);
         }
 
@@ -270,8 +271,9 @@ namespace pos
             holdForm.HoldTable.con = posdata.con;
             holdForm.LSH = LSH;
             holdForm.MemberId = hyclass.GetHYID(LSH);
-            holdForm.ShowDialog(this);
-            holdForm.Dispose();
+            // Shown modeless: a modal loop under Mono disables this form, and with it
+            // PosSpDataGrid.Enabled, which HoldRetrieveForm reads as "the sale is saved".
+            holdForm.Show(this);
         }
 
         /// <summary>
@@ -355,6 +357,16 @@ namespace pos
         {
             int hyid = gdtable.GetHYStruct(gdh.ToString());
             this.PosSpDataGrid.DataSource = posdata.QCQTLSTable(gdh);
+            // The slot is given up: its parked lines, and its entry, which HoldRetrieveForm's
+            // Delete key removes only where user32 SendMessage reaches its grid (not under Mono).
+            foreach (string sql in new string[] { "DELETE FROM QTLS_Table where GDH=?", "DELETE FROM QTGD_Table where GDH=?" })
+            {
+                using (OleDbCommand cmd = new OleDbCommand(sql, posdata.con))
+                {
+                    cmd.Parameters.Add("@GDH", OleDbType.Integer, 4, "GDH").Value = gdh;
+                    cmd.ExecuteNonQuery();
+                }
+            }
             posdata.yscl = false;
             this.PosSpDataGrid.Enabled = true;
             LSH = lsh;
@@ -372,6 +384,14 @@ namespace pos
             {
                 bool ret = true;
                 string sr = SPTMBox.Text.Trim();
+                // 快捷商品键: a key given an item in KeyBoardXML1.xml enters that item, before any
+                // function the key has here.
+                KeyNameAndId key = new KeyNameAndId();
+                if (keyxml.KeyValue(keycode.ToString(), ref key) && !string.IsNullOrEmpty(key.spbm))
+                {
+                    this.SPHandle(key.spbm);
+                    return true;
+                }
                 if (!this.PosSpDataGrid.Enabled && keycode >= Keys.F2 && keycode <= Keys.F9 && keycode != Keys.F8)
                 {
                     SMlab.Text = "流水单已经保存，请录入下一单!";
@@ -419,13 +439,6 @@ namespace pos
                         SMlab.Text = null;
                         break;
                     default:
-                        // 快捷商品键: a key named in KeyBoardXML1.xml enters its item.
-                        KeyNameAndId key = new KeyNameAndId();
-                        if (keyxml.KeyValue(keycode.ToString(), ref key) && !string.IsNullOrEmpty(key.spbm))
-                        {
-                            this.SPHandle(key.spbm);
-                            break;
-                        }
                         ret = false;
                         break;
                 }
