@@ -194,7 +194,7 @@ namespace pos
             this.label7.Size = new System.Drawing.Size(780, 60);
             this.label7.TabIndex = 8;
             this.label7.Text = "回车:录入条码  F2:数量  F3:单价  F4:折扣%  F5:金额  F6:整单议价  F7:会员卡  F8:挂单/取单  F9:赠品  F12:结帐\r\n" +
-                "Del:删除商品  ↑↓:选择商品  Esc:清除输入    (先输入数值或卡号，再按功能键)";
+                "F10:流水单退货  F11:无流水单退货  End:交班  Del:删除商品  ↑↓:选择商品  Esc:清除输入    (先输入数值或卡号，再按功能键)";
             // 
             // pos
             // 

@@ -42,27 +42,33 @@ namespace pos
             this.PosSpDataGrid.AutoGenerateColumns = false;
             this.PosSpDataGrid.EnableHeadersVisualStyles = false;
             this.PosSpDataGrid.ColumnHeadersDefaultCellStyle.BackColor = this.BackColor;
-            this.AddColumn("SPTM", "条码", 120);
-            this.AddColumn("SPMC", "品名", 170);
-            this.AddColumn("LSDW", "单位", 50);
-            this.AddColumn("LSSL", "数量", 60);
-            this.AddColumn("SPLSJ", "原价", 70);
-            this.AddColumn("SPXSJ", "售价", 70);
-            this.AddColumn("ZQL", "折扣%", 60);
-            this.AddColumn("XJ", "金额", 80);
-            this.AddColumn("spzpsm", "赠品", 75);
+            AddColumn(this.PosSpDataGrid, "SPTM", "条码", 120);
+            AddColumn(this.PosSpDataGrid, "SPMC", "品名", 170);
+            AddColumn(this.PosSpDataGrid, "LSDW", "单位", 50);
+            AddColumn(this.PosSpDataGrid, "LSSL", "数量", 60);
+            AddColumn(this.PosSpDataGrid, "SPLSJ", "原价", 70);
+            AddColumn(this.PosSpDataGrid, "SPXSJ", "售价", 70);
+            AddColumn(this.PosSpDataGrid, "ZQL", "折扣%", 60);
+            AddColumn(this.PosSpDataGrid, "XJ", "金额", 80);
+            AddColumn(this.PosSpDataGrid, "spzpsm", "赠品", 75);
         }
 
-        private void AddColumn(string name, string header, int width)
+        /// <summary>
+        /// A read-only text column bound to the table column name; the till's dialogs use it too.
+        /// </summary>
+        internal static DataGridViewTextBoxColumn AddColumn(DataGridView grid, string name, string header, int width)
         {
             DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+            col.Name = name;
             col.DataPropertyName = name;
             col.HeaderText = header;
             col.Width = width;
             // Grid rows must keep the table's order: their index is the sale table's row index.
             col.SortMode = DataGridViewColumnSortMode.NotSortable;
             col.DefaultCellStyle.Format = "0.####";
-            this.PosSpDataGrid.Columns.Add(col);
+            col.ReadOnly = true;
+            grid.Columns.Add(col);
+            return col;
         }
 
         /// <summary>
@@ -339,6 +345,28 @@ namespace pos
         }
 
         /// <summary>
+        /// Shift handover; once handed over, the sale window closes and the login comes back.
+        /// </summary>
+        private void JBHandle()
+        {
+            if (this.PosSpDataGrid.Enabled && this.PosSpDataGrid.RowCount > 0)
+            {
+                SMlab.Text = "当前流水单未结帐，请先结帐或挂单!";
+                return;
+            }
+            JBForm jbForm = new JBForm();
+            jbForm.jjbtable.con = posdata.con;
+            jbForm.hz = new SPCKAndHZ(posdata.con);
+            jbForm.ind = ind;
+            jbForm.ygh = ygh;
+            jbForm.jbtime1 = jbtime1;
+            jbForm.ShowDialog(this);
+            jbForm.Dispose();
+            if (jbForm.jb)
+                this.Close();
+        }
+
+        /// <summary>
         /// Called by HoldRetrieveForm after the slot is written: parks the lines under it and
         /// starts a new sale.
         /// </summary>
@@ -423,6 +451,24 @@ namespace pos
                         break;
                     case Keys.F12://结帐
                         this.JZHandle(sr);
+                        break;
+                    case Keys.F10://流水单退货
+                        THHForm thhForm = new THHForm();
+                        thhForm.thh.con = posdata.con;
+                        thhForm.ygh = ygh;
+                        thhForm.ShowDialog(this);
+                        thhForm.Dispose();
+                        break;
+                    case Keys.F11://无流水单退货
+                        LXTHForm lxthForm = new LXTHForm();
+                        lxthForm.lx.con = posdata.con;
+                        lxthForm.spj.con = posdata.con;
+                        lxthForm.ygh = ygh;
+                        lxthForm.ShowDialog(this);
+                        lxthForm.Dispose();
+                        break;
+                    case Keys.End://交班
+                        this.JBHandle();
                         break;
                     case Keys.Delete://删除商品
                         if (sr.Length != 0 || !this.PosSpDataGrid.Enabled)

@@ -187,7 +187,7 @@ namespace PosDataLib
             double ylje = 0;
             try
             {
-                string strCmd = string.Format(@"select sum(ylje) as [je] from QTYL_Table where  QTYL_Table.CLTime between ? and ? and QTYL_Table.ygh_id={0}",
+                string strCmd = string.Format(@"select sum(ylje) as [je] from QYYL_Table where  QYYL_Table.CLTime between ? and ? and QYYL_Table.ygh_id={0}",
                     ygh.ToString());
                 using (OleDbCommand cmd = new OleDbCommand(strCmd, con))
                 {
