@@ -231,6 +231,11 @@ namespace pos
         private void ZDYJHandle(string sr)
         {
             double je;
+            if (this.PosSpDataGrid.RowCount == 0)
+            {
+                SMlab.Text = "流水单无内容!";
+                return;
+            }
             if (!double.TryParse(sr, out je) || je < 0)
             {
                 SMlab.Text = "请先输入整单金额，再按F6!";
