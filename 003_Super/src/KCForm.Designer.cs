@@ -32,6 +32,7 @@ namespace Super
             this.YClab = new System.Windows.Forms.Label();
             this.YCbut = new System.Windows.Forms.Button();
             this.DELbut = new System.Windows.Forms.Button();
+            this.CLbut = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.SLBox = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -168,6 +169,7 @@ namespace Super
             this.groupBox1.Controls.Add(this.YClab);
             this.groupBox1.Controls.Add(this.YCbut);
             this.groupBox1.Controls.Add(this.DELbut);
+            this.groupBox1.Controls.Add(this.CLbut);
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.SLBox);
             this.groupBox1.Controls.Add(this.label6);
@@ -250,6 +252,18 @@ namespace Super
             this.DELbut.Text = "删除该商品出入库记录";
             this.DELbut.UseVisualStyleBackColor = true;
             this.DELbut.Click += new System.EventHandler(this.DELbut_Click);
+            // 
+            // CLbut
+            // 
+            this.CLbut.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
+            this.CLbut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.CLbut.Location = new System.Drawing.Point(620, 17);
+            this.CLbut.Name = "CLbut";
+            this.CLbut.Size = new System.Drawing.Size(94, 22);
+            this.CLbut.TabIndex = 7;
+            this.CLbut.Text = "拆零";
+            this.CLbut.UseVisualStyleBackColor = true;
+            this.CLbut.Click += new System.EventHandler(this.CLbut_Click);
             // 
             // label5
             // 
@@ -351,6 +365,7 @@ namespace Super
         private System.Windows.Forms.Label YClab;
         private System.Windows.Forms.Button YCbut;
         private System.Windows.Forms.Button DELbut;
+        private System.Windows.Forms.Button CLbut;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox SLBox;
         private System.Windows.Forms.Label label6;

@@ -404,5 +404,21 @@ namespace Super
             }
             catch (Exception) { }
         }
+
+        /// <summary>
+        /// Splits the selected bulk product's stock into a small-unit product.
+        /// </summary>
+        private void CLbut_Click(object sender, EventArgs e)
+        {
+            int spid = SelSPid();
+            if (spid == 0)
+            {
+                return;
+            }
+            BigConverSmaillForm bcsform = new BigConverSmaillForm(kcclass.con);
+            bcsform.dsp_id = spid;
+            bcsform.ShowDialog();
+            refubish();
+        }
     }
 }
