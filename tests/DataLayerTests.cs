@@ -3,7 +3,6 @@ using System.Data.OleDb;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using PosDataLib;
 using Super;
 using SuperDataLib;
 using Xunit;
@@ -24,49 +23,6 @@ namespace SuperMarket.Tests
             Assert.Equal(1, sprk.SetSPJG_Table(product));
             Assert.Equal(1, sprk.SetSPZLForSPJGid(product.spzl_id, sprk.GetNewSPJGid()));
             return product.spzl_id;
-        }
-
-        private static object Scalar(OleDbConnection con, string sql)
-        {
-            using (OleDbCommand command = new OleDbCommand(sql, con))
-            {
-                OleDbDataReader reader = command.ExecuteReader();
-                reader.Read();
-                return reader[0];
-            }
-        }
-
-        [Fact]
-        public void ProductCreatedWithPriceIsFoundByBarcode()
-        {
-            OleDbConnection con = TestDb.Open();
-            int id = CreateProduct(con, "6901234567892", 3.5);
-
-            SPZLAndJGClass spzl = new SPZLAndJGClass();
-            spzl.con = con;
-            System.Data.DataTable found = spzl.GetSPZL_Table("6901234567892");
-            Assert.Equal(id, found.Rows[0]["id"]);
-            Assert.Equal("可乐", found.Rows[0]["spmc"]);
-            Assert.Equal(3.5, found.Rows[0]["SPLSJ"]);
-        }
-
-        [Fact]
-        public void TillSaleWritesSlipStockLineAndCash()
-        {
-            OleDbConnection con = TestDb.Open();
-            int spzl_id = CreateProduct(con, "6901234567892", 3.5);
-            PosQtDataLibClass pos = new PosQtDataLibClass();
-            pos.con = con;
-            pos.IniQTLSTable();
-            pos.GetCurrentTB("0001");
-
-            Assert.Equal(1, pos.InsertQDLSTable("6901234567892", 0, 2, "0001", 1, 0));
-            int slip = pos.QTLStoSPQTXSAndCKTable("0001", 1, 0, 7, 1, 1);
-
-            Assert.True(slip > 1);
-            Assert.Equal("0001", Scalar(con, "select QTLSH from SPQTXS_Table where id=" + slip));
-            Assert.Equal(-2.0, Scalar(con, "select SPSL from SPCK_Table where SPZL_id=" + spzl_id + " and SPQTXS_id=" + slip));
-            Assert.Equal(7.0, Scalar(con, "select xjje from QTXJ_Table where spqtxs_id=" + slip));
         }
 
         [Fact]

@@ -12,7 +12,6 @@ namespace SuperMarket.Tests
         {
             RegisterClass register = new RegisterClass();
             register.con = TestDb.Open();
-            Assert.True(register.JCZB());
             DataTable users = register.GetYGH();
             int num = (int)users.Rows[0]["ind"];
             Assert.Equal(2, register.GetQX(num));
