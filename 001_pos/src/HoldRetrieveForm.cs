@@ -254,9 +254,9 @@ namespace pos
                        string lsh = this.GQDdataGridView.Rows[rindex_qd].Cells[1].FormattedValue.ToString();
                         this.pos.QDHandle(qdid, lsh);
                         SMlab.Text = null;
-                        // Sends a Delete key (virtual key 46, repeat count 1, scan code in bits
-                        // 16-23) so the grid's own Delete handling drops the recalled entry.
-                        SendMessage(GQDdataGridView.Handle, WM_KEYDOWN, 46, (0x53 << 16) | 1);
+                        // Mono does not deliver a posted Delete key to the grid, so the recalled
+                        // entry is deleted directly; its RowDeleting handler removes it from QTGD_Table.
+                        row_qd.Delete();
                         this.Close();
                         break;
 

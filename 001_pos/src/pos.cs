@@ -390,15 +390,11 @@ namespace pos
         {
             int hyid = gdtable.GetHYStruct(gdh.ToString());
             this.PosSpDataGrid.DataSource = posdata.QCQTLSTable(gdh);
-            // The slot is given up: its parked lines, and its entry, which HoldRetrieveForm's
-            // Delete key removes only where user32 SendMessage reaches its grid (not under Mono).
-            foreach (string sql in new string[] { "DELETE FROM QTLS_Table where GDH=?", "DELETE FROM QTGD_Table where GDH=?" })
+            // The slot's parked lines are given up (HoldRetrieveForm deletes its entry).
+            using (OleDbCommand cmd = new OleDbCommand("DELETE FROM QTLS_Table where GDH=?", posdata.con))
             {
-                using (OleDbCommand cmd = new OleDbCommand(sql, posdata.con))
-                {
-                    cmd.Parameters.Add("@GDH", OleDbType.Integer, 4, "GDH").Value = gdh;
-                    cmd.ExecuteNonQuery();
-                }
+                cmd.Parameters.Add("@GDH", OleDbType.Integer, 4, "GDH").Value = gdh;
+                cmd.ExecuteNonQuery();
             }
             posdata.yscl = false;
             this.PosSpDataGrid.Enabled = true;
