@@ -148,8 +148,8 @@ namespace Super
         }
 
         /// <summary>
-        /// Called from outside the form to refresh. It repeats the current view and keeps the
-        /// current row and scroll position; categories and suppliers are reloaded.
+        /// Called from outside the form to refresh: categories and suppliers are reloaded, then the
+        /// current view.
         /// </summary>
         public void refubish()//外部调用刷新
         {
@@ -160,22 +160,19 @@ namespace Super
                 IniGHS();
                 GHScombo.SelectedIndex = -1;
                 GHScombo.Text = ghs;
-                int fiIndex = SPRKGridView.FirstDisplayedScrollingRowIndex;
-                int CRIndex = SPRKGridView.CurrentCell == null ? 0 : SPRKGridView.CurrentCell.RowIndex;
-                KCShow();
-                if (SPRKGridView.Rows.Count == 0)
-                {
-                    return;
-                }
-                if (CRIndex >= SPRKGridView.Rows.Count)
-                {
-                    CRIndex = SPRKGridView.Rows.Count - 1;
-                }
-                SPRKGridView.CurrentCell = SPRKGridView.Rows[CRIndex].Cells[0];
-                if (fiIndex >= 0 && SPRKGridView.Rows.Count > fiIndex)
-                {
-                    SPRKGridView.FirstDisplayedScrollingRowIndex = fiIndex;
-                }
+                ReloadGrid();
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Repeats the current view, keeping the current row and scroll position.
+        /// </summary>
+        private void ReloadGrid()
+        {
+            try
+            {
+                GridRows.ReloadKeepRow(SPRKGridView, KCShow);
             }
             catch (Exception) { }
         }
@@ -264,7 +261,7 @@ namespace Super
                     MessageBox.Show("失败!", "提示");
                     return;
                 }
-                refubish();
+                ReloadGrid();
             }
             catch (Exception)
             {
@@ -299,7 +296,7 @@ namespace Super
                     return;
                 }
                 kcclass.UpdataYC(spid);
-                refubish();
+                ReloadGrid();
             }
             catch (Exception) { }
         }
@@ -346,7 +343,7 @@ namespace Super
                     MessageBox.Show("入库数量不足,还有" + wtsl.ToString("f") + "没有退回", "提示");
                 }
                 SLBox.Text = "";
-                refubish();
+                ReloadGrid();
             }
             catch (Exception)
             {
@@ -374,7 +371,7 @@ namespace Super
                     MessageBox.Show("失败!", "提示");
                 }
                 SLBox.Text = "";
-                refubish();
+                ReloadGrid();
             }
             catch (Exception)
             {
@@ -400,7 +397,7 @@ namespace Super
                     MessageBox.Show("失败!", "提示");
                     return;
                 }
-                refubish();
+                ReloadGrid();
             }
             catch (Exception) { }
         }
@@ -418,7 +415,7 @@ namespace Super
             BigConverSmaillForm bcsform = new BigConverSmaillForm(kcclass.con);
             bcsform.dsp_id = spid;
             bcsform.ShowDialog();
-            refubish();
+            ReloadGrid();
         }
     }
 }

@@ -113,8 +113,8 @@ namespace Super
         }
 
         /// <summary>
-        /// Called from outside the form to refresh. It runs the last query again and keeps the
-        /// current row and scroll position; the supplier list is reloaded with its text kept.
+        /// Called from outside the form, and after an edit (which may add a supplier), to refresh:
+        /// the supplier list is reloaded with its text kept, then the last query.
         /// </summary>
         public void refubish()//外部调用刷新
         {
@@ -124,22 +124,19 @@ namespace Super
                 IniGHS();
                 GHScombo.SelectedIndex = -1;
                 GHScombo.Text = ghs;
-                int fiIndex = SPRKGridView.FirstDisplayedScrollingRowIndex;
-                int CRIndex = SPRKGridView.CurrentCell == null ? 0 : SPRKGridView.CurrentCell.RowIndex;
-                CX();
-                if (SPRKGridView.Rows.Count == 0)
-                {
-                    return;
-                }
-                if (CRIndex >= SPRKGridView.Rows.Count)
-                {
-                    CRIndex = SPRKGridView.Rows.Count - 1;
-                }
-                SPRKGridView.CurrentCell = SPRKGridView.Rows[CRIndex].Cells[0];
-                if (fiIndex >= 0 && SPRKGridView.Rows.Count > fiIndex)
-                {
-                    SPRKGridView.FirstDisplayedScrollingRowIndex = fiIndex;
-                }
+                ReloadGrid();
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Repeats the current view, keeping the current row and scroll position.
+        /// </summary>
+        private void ReloadGrid()
+        {
+            try
+            {
+                GridRows.ReloadKeepRow(SPRKGridView, CX);
             }
             catch (Exception) { }
         }
@@ -252,7 +249,7 @@ namespace Super
                     MessageBox.Show("失败!", "提示");
                     return;
                 }
-                refubish();
+                ReloadGrid();
             }
             catch (Exception) { }
         }
@@ -290,7 +287,7 @@ namespace Super
                     return;
                 }
                 XSPTMBox.Text = "";
-                refubish();
+                ReloadGrid();
             }
             catch (Exception) { }
         }
