@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO;
-using System.Threading;
 using System.Data.OleDb;
 using SuperDataLib;
 
@@ -17,9 +15,6 @@ namespace Super
 
         //当前选中的会员ID
         private int hyid = 0;
-
-        //导出文件名,由保存对话框线程设置
-        private static string FileName = null;
 
         private HYLLForm()
             : this(null)
@@ -310,40 +305,9 @@ namespace Super
         {
             try
             {
-                FileName = null;
-                //保存对话框需要STA线程
-                Thread th = new Thread(startfn);
-                th.SetApartmentState(ApartmentState.STA);
-                th.Start();
-                th.Join();
-                if (string.IsNullOrWhiteSpace(FileName))
-                {
-                    return;
-                }
-                if (File.Exists(FileName))
-                {
-                    File.Delete(FileName);
-                }
-                if (hytable.CreateExecl(FileName))
-                {
-                    MessageBox.Show("文件生成成功", "提示");
-                }
-                else
-                {
-                    MessageBox.Show("文件生成失败", "提示");
-                }
+                ExcelExport.Save(hytable.CreateExecl);
             }
             catch (Exception) { }
-        }
-
-        private static void startfn()
-        {
-            SaveFileDialog sfd = new SaveFileDialog();
-            sfd.Filter = "*.xls|*.xls";
-            if (DialogResult.OK == sfd.ShowDialog())
-            {
-                FileName = sfd.FileName;
-            }
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.IO;
-using System.Threading;
 using System.Data.OleDb;
 using SuperDataLib;
 
@@ -215,27 +213,7 @@ namespace Super
         {
             try
             {
-                SaveFileDialog sfd = new SaveFileDialog();
-                sfd.Filter = "*.xls|*.xls";
-                DialogResult dr = DialogResult.Cancel;
-                //对话框需要STA线程
-                Thread th = new Thread(delegate() { dr = sfd.ShowDialog(); });
-                th.SetApartmentState(ApartmentState.STA);
-                th.Start();
-                th.Join();
-                if (dr != DialogResult.OK) return;
-                if (File.Exists(sfd.FileName))
-                {
-                    File.Delete(sfd.FileName);
-                }
-                if (xsclass.CreateExecl(sfd.FileName))
-                {
-                    MessageBox.Show("文件生成成功", "提示");
-                }
-                else
-                {
-                    MessageBox.Show("文件生成失败", "提示");
-                }
+                ExcelExport.Save(xsclass.CreateExecl);
             }
             catch (Exception ex)
             {
