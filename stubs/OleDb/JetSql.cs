@@ -21,6 +21,13 @@ namespace System.Data.OleDb
             @"^\s*(\d{4}[-/.]\d{1,2}[-/.]\d{1,2}|\d{1,2}[-/.]\d{1,2}[-/.]\d{4})(\s+\d{1,2}:\d{1,2}(:\d{1,2})?)?\s*$");
 
         private static readonly Regex Top = new Regex(@"\bselect\s+(distinct\s+)?top\s+(\d+)\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex IsNull = Call("isnull");
+        private static readonly Regex Switch = Call("switch");
+
+        private static Regex Call(string name)
+        {
+            return new Regex(@"(?<![\w.])" + name + @"\s*\(", RegexOptions.IgnoreCase);
+        }
 
         public static string FormatDate(DateTime date)
         {
@@ -51,8 +58,8 @@ namespace System.Data.OleDb
         public static string Translate(string sql)
         {
             string text = Literals(sql);
-            text = RewriteCalls(text, "isnull", args => "((" + args[0] + ") IS NULL)");
-            text = RewriteCalls(text, "switch", args =>
+            text = RewriteCalls(text, IsNull, args => "((" + args[0] + ") IS NULL)");
+            text = RewriteCalls(text, Switch, args =>
             {
                 StringBuilder cases = new StringBuilder("(CASE");
                 for (int i = 0; i + 1 < args.Count; i += 2)
@@ -171,9 +178,8 @@ namespace System.Data.OleDb
         }
 
         /// <summary>Rewrites each call name(args) with rewrite, innermost calls on later rounds.</summary>
-        private static string RewriteCalls(string sql, string name, Func<List<string>, string> rewrite)
+        private static string RewriteCalls(string sql, Regex call, Func<List<string>, string> rewrite)
         {
-            Regex call = new Regex(@"(?<![\w.])" + name + @"\s*\(", RegexOptions.IgnoreCase);
             Match match;
             while ((match = FirstOutsideQuotes(call, sql)) != null)
             {

@@ -105,7 +105,7 @@ namespace System.Data.OleDb
                     long number = System.Convert.ToInt64(value);
                     next = number >= int.MinValue && number <= int.MaxValue ? typeof(int) : typeof(double);
                 }
-                else if (value is double || value is float || value is decimal) next = typeof(double);
+                else if (value is double || value is decimal) next = typeof(double);
                 else if (value is DateTime) next = typeof(DateTime);
                 else if (value is bool) next = typeof(bool);
                 else next = typeof(string);
