@@ -39,9 +39,10 @@ namespace Super
             YGHcomboBox.DisplayMember = "ygh";
             YGHcomboBox.ValueMember = "ind";
             YGHcomboBox.FormatString = "000";
-            if (regtable.GetZT() != 0)
+            int zt = regtable.GetZT();
+            if (zt != 0)
             {
-                YGHcomboBox.SelectedValue = regtable.GetZT();
+                YGHcomboBox.SelectedValue = zt;
             }
         }
 

@@ -26,7 +26,6 @@ namespace Super
 
         //当前兑换单的流水单号,换会员后重新取号
         private string lsh = null;
-        private int spqtxs_id = 0;
 
         private JFDHForm()
             : this(null, 0, 0)
@@ -100,7 +99,6 @@ namespace Super
                 hy_id = hytable.GetHYTable(HYKHBox.Text.Trim(), ref hykh, ref hyygh, ref phone, ref ydhjf, ref zjf, ref hyzt);
                 //换会员后开新的兑换单
                 lsh = null;
-                spqtxs_id = 0;
                 LSMXGridView.DataSource = null;
                 LSHlab.Text = "";
                 if (hy_id == 0)
@@ -231,7 +229,7 @@ namespace Super
                     lsh = DateTime.Now.ToString("yyyyMMdd") + order.ToString("00") + lsdh.ToString("0000");
                     LSHlab.Text = lsh;
                 }
-                spqtxs_id = jfdhclass.QTLStoSPQTXSAndCKTable(lsh, ygh, hy_id, sl, spzl_id, spjg_id, spsj);
+                int spqtxs_id = jfdhclass.QTLStoSPQTXSAndCKTable(lsh, ygh, hy_id, sl, spzl_id, spjg_id, spsj);
                 if (spqtxs_id == 0)
                 {
                     MessageBox.Show("兑换失败!", "提示");
