@@ -16,6 +16,7 @@ namespace pos
     {
         private PosQtDataLibClass posdata;                      //当前零售
         private QTLSTable gdtable = new QTLSTable();            //挂单表
+        private SuperDataLib.HYTable hytable = new SuperDataLib.HYTable();  //会员表
         private KeyXml keyxml = new KeyXml();                   //快捷商品键
         private HYClass hyclass = new HYClass();                //当前流水单的会员
         private int ind;            //收银员(LSH_Table.ind)
@@ -32,6 +33,7 @@ namespace pos
             this.ygh = ygh;
             this.jbtime1 = jbtime1;
             gdtable.con = posdata.con;
+            hytable.con = posdata.con;
             posdata.FlashYSZQ = new flashYSAndZQ(this.FlashYSZQ);
             keyxml.LoadKeyXml();
         }
@@ -106,8 +108,6 @@ namespace pos
             hyclass.SetHY(hyid);
             hyclass.SetLSD(LSH);
             string hykh = null;
-            SuperDataLib.HYTable hytable = new SuperDataLib.HYTable();
-            hytable.con = posdata.con;
             if (hyid != 0)
                 hytable.GetHYKH(hyid, ref hykh);
             HYlabel.Text = hykh;
@@ -263,8 +263,6 @@ namespace pos
             string hykh = null, phone = null;
             int hyygh = 0, ydhjf = 0, zjf = 0;
             bool zt = false;
-            SuperDataLib.HYTable hytable = new SuperDataLib.HYTable();
-            hytable.con = posdata.con;
             int hyid = hytable.GetHYTable(sr, ref hykh, ref hyygh, ref phone, ref ydhjf, ref zjf, ref zt);
             if (hyid == 0)
             {
@@ -317,8 +315,6 @@ namespace pos
                 SuperDataLib.QTKFTBClass qtkf = new SuperDataLib.QTKFTBClass();
                 qtkf.con = posdata.con;
                 ye = qtkf.GetCZJE(hyid);
-                SuperDataLib.HYTable hytable = new SuperDataLib.HYTable();
-                hytable.con = posdata.con;
                 sz = hytable.GetHYCZ(hyid);
             }
             BCLSDForm bclsd = new BCLSDForm(posdata.con);
