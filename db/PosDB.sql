@@ -59,6 +59,12 @@ CREATE TRIGGER SPCK_Table_Delete AFTER DELETE ON SPCK_Table
 BEGIN
   DELETE FROM CKLY_Table WHERE CK_id = OLD.id;
 END;
+-- Deleting a sale deletes its member-card spending (QTKF_Table czyy 2), as a cascading relationship
+-- does: CleanClass's period roll-up deletes the sales after writing their spending as one row per member.
+CREATE TRIGGER SPQTXS_Table_Delete AFTER DELETE ON SPQTXS_Table
+BEGIN
+  DELETE FROM QTKF_Table WHERE spqtxs_id = OLD.id AND czyy = 2;
+END;
 
 -- A product with its current price (SPZL_Table.dqjg_id). It must not show SPZL_id, SPSL or SPXSJ,
 -- which queries joining it with SPCK_Table name without a table.

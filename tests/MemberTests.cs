@@ -143,12 +143,14 @@ namespace SuperMarket.Tests
             int id = hytable.GetHYid("8001");
             // credit is written by the till as a negative czyy 3 row
             qtkftable.InsterCZJE(id, 0, 1, 3, -30);
-            Assert.True(qtkftable.InsterCZJE(id, 0, 1, 1, 100));
+            qtkftable.InsterCZJE(id, 0, 1, 3, -40);
+            Assert.True(qtkftable.InsterCZJE(id, 0, 1, 1, 50));
             Assert.Equal(1, qtkftable.GetCurrentTB(id).Rows.Count);
-            Assert.Equal(-30, qtkftable.GetQKE(id));
+            Assert.Equal(-70, qtkftable.GetQKE(id));
+            // the balance covers the first debt only: it stops at the second
             Assert.True(qtkftable.UpdataQKCZ(id));
-            Assert.Equal(0, qtkftable.GetQKE(id));
-            Assert.Equal(70, qtkftable.GetZYE(id));
+            Assert.Equal(-40, qtkftable.GetQKE(id));
+            Assert.Equal(20, qtkftable.GetZYE(id));
         }
 
         [Fact]

@@ -91,7 +91,12 @@ namespace SuperMarket.Tests
                 + "INSERT INTO SPCK_Table (id, SPZL_id, SPJG_id, SPXSJ, SPSL, CKYY, CKDateTime, SPQTXS_id) VALUES"
                 + " (1, 1, 1, 3, 10, 2, '2026-01-01 08:00:00', 1), (2, 1, 1, 4, -2, 1, '2026-01-05 09:00:00', 2),"
                 + " (3, 1, 1, 5, -3, 1, '2026-01-06 09:00:00', 2);"
-                + "INSERT INTO CKLY_Table (CK_id, CKSL, SPZL_id, RK_id) VALUES (2, 2, 1, 1), (3, 3, 1, 1)", con).ExecuteNonQuery();
+                + "INSERT INTO CKLY_Table (CK_id, CKSL, SPZL_id, RK_id) VALUES (2, 2, 1, 1), (3, 3, 1, 1);"
+                // member 1: a top-up of 100 and 25 spent by card on the sale (balance 75)
+                + "INSERT INTO QTKF_Table (spqtxs_id, CLTime, ygh_id, hy_id, czje, czyy) VALUES"
+                + " (0, '2026-01-02 08:00:00', 1, 1, 100, 1), (2, '2026-01-05 09:00:00', 1, 1, -25, 2)", con).ExecuteNonQuery();
+            QTKFTBClass ledger = new QTKFTBClass();
+            ledger.con = con;
             CleanClass clean = new CleanClass();
             clean.con = con;
 
@@ -103,6 +108,9 @@ namespace SuperMarket.Tests
             Assert.Equal(4.6, (double)Scalar(con, "select SPXSJ from SPCK_Table where CKYY=1"));
             Assert.Equal("2026-01-01-2026-01-31销售汇总0", Scalar(con, "select SM from SPCK_Table where CKYY=1"));
             Assert.Equal(5.0, Scalar(con, "select CKSL from CKLY_Table where RK_id=1"));
+            Assert.Equal(75, ledger.GetZYE(1));
+            clean.AddCKTB(7, "2026-01-01", "2026-01-31");
+            Assert.Equal(75, ledger.GetZYE(1));
         }
 
         [Fact]

@@ -130,6 +130,7 @@ namespace Super
                 SRBox.Text = "";
                 SMBox.Text = "";
                 CZJEBox.Text = "";
+                CZcheckBox.Checked = false;
                 HYKHBox.Select();
             }
             catch (Exception) { }

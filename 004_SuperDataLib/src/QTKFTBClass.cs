@@ -229,10 +229,10 @@ namespace SuperDataLib
         }
 
         /// <summary>
-        /// Settles czyy 3 rows in fetched order while the balance covers each, relabelling each
-        /// settled row as czyy 2. It stops at the first one it cannot cover. Example: balance 50
-        /// and debts 30, 40, 10 settles 30, leaves 20, then stops at 40, so 10 stays open. Returns
-        /// true even when stopped early.
+        /// Settles czyy 3 rows (debts, stored negative) in fetched order while the balance covers
+        /// each, relabelling each settled row as czyy 2. It stops at the first one it cannot cover.
+        /// Example: balance 50 and debts -30, -40, -10 settles -30, leaves 20, then stops at -40, so
+        /// -10 stays open. Returns true even when stopped early.
         /// </summary>
         public Boolean UpdataQKCZ(int hy_id)
         {
@@ -259,10 +259,10 @@ namespace SuperDataLib
             {
                     double czje = Convert.ToDouble(tqkz_table.Rows[i]["czje"]);
                     int id = Convert.ToInt32(tqkz_table.Rows[i]["id"]);
-                    if (sumye>=czje)
+                    if (sumye>=-czje)
                    {
                         SetQKCZLYid(id);
-                        sumye = sumye - czje;
+                        sumye = sumye + czje;
                     }
                    else
                     {
