@@ -120,12 +120,15 @@ namespace SuperMarket.Tests
             Sell(con, "L2", "6902", 0, 2);
             Sell(con, "L3", "6902", hyid, 3);
             Return(con, "L1", 1);
+            // cashier 2's cash refund in the same period belongs to cashier 2's handover
+            new THHHandle { con = con }.InsterQTXJ(1, 2, -7);
             string t1 = DateTime.Now.AddMinutes(-1).ToString("yyyy-MM-dd HH:mm:ss"), t2 = DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss");
             SPCKAndHZ hz = new SPCKAndHZ(con);
             Assert.Equal(-10, hz.GetSPCKHJ(1, t1, t2));
             Assert.Equal(10, hz.GetTHHJ(1, t1, t2));
             Assert.Equal(10, hz.GetXJ(1, t1, t2));
             Assert.Equal(-10, hz.GetTHXJ(1, t1, t2));
+            Assert.Equal(-7, hz.GetTHXJ(2, t1, t2));
             Assert.Equal(10, hz.GetYL(1, t1, t2));
             Assert.Equal(-10, hz.GetKF(1, t1, t2));
             JJBTable jjb = new JJBTable();

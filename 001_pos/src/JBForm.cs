@@ -83,7 +83,7 @@ namespace pos
         {
             jbtime2 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             HZlabel.Text = string.Format("收银员:       {0}\r\n上班时间:     {1}\r\n交班时间:     {2}\r\n\r\n"
-                + "销售金额:     {3}\r\n流水单退货:   {4}\r\n无流水单退货: {5}\r\n\r\n"
+                + "现金销售:     {3}\r\n现金流水退货: {4}\r\n无流水单退货: {5}\r\n\r\n"
                 + "现金收入:     {6}\r\n现金退款:     {7}\r\n银联:         {8}\r\n"
                 + "会员卡付款:   {9}\r\n会员卡退款:   {10}\r\n赊帐:         {11}",
                 ygh.ToString("000"), jbtime1, jbtime2,

@@ -37,7 +37,8 @@ namespace pos
         }
 
         /// <summary>
-        /// Adds a return line for the sold line selected above, refunded at its sale price.
+        /// Adds a return line for the sold line selected above, refunded at its sale price. At most
+        /// what the receipt sold of the item less what is already returned (saved or not) goes back.
         /// </summary>
         private void THHandle()
         {
@@ -48,14 +49,19 @@ namespace pos
             }
             int row = this.CKdataGridView.CurrentRow.Index;
             DataRow dr = ((DataTable)this.CKdataGridView.DataSource).Rows[row];
-            double thsl;
-            if (!double.TryParse(THSLBox.Text.Trim(), out thsl) || thsl <= 0 || thsl > Convert.ToDouble(dr["LSSL"]))
+            int spzl_id = thh.GetSPZLid(row);
+            double thsl, ktsl = 0;  //可退数量
+            foreach (DataRow ck in ((DataTable)this.CKdataGridView.DataSource).Rows)
+                if (Convert.ToInt32(ck["SPZL_id"]) == spzl_id) ktsl += Convert.ToDouble(ck["LSSL"]);
+            foreach (DataRow sh in ((DataTable)this.SHdataGridView.DataSource).Rows)
+                if (Convert.ToInt32(sh["SPZL_id"]) == spzl_id) ktsl -= Convert.ToDouble(sh["LSSL"]);
+            if (!double.TryParse(THSLBox.Text.Trim(), out thsl) || thsl <= 0 || thsl > Convert.ToDouble(dr["LSSL"]) || thsl > ktsl)
             {
                 SMlab.Text = "退货数量无效!";
                 return;
             }
             double spxsj = Convert.ToDouble(dr["SPXSJ"]);
-            int r = thh.InsertSHTable(qtxs_id, thsl, Math.Round(thsl * spxsj, 2), spxsj, thh.GetSPZLid(row), dr["SPMC"].ToString(), dr["LSDW"].ToString(), thh.GetSPJGid(row));
+            int r = thh.InsertSHTable(qtxs_id, thsl, Math.Round(thsl * spxsj, 2), spxsj, spzl_id, dr["SPMC"].ToString(), dr["LSDW"].ToString(), thh.GetSPJGid(row));
             if (r > 0)
                 this.SHdataGridView.CurrentCell = this.SHdataGridView.Rows[r - 1].Cells[0];
             THSLBox.Text = null;

@@ -256,7 +256,8 @@ namespace pos
         }
 
         /// <summary>
-        /// Finds the member by card number or phone; later items get the member's price.
+        /// Finds the member by card number or phone; later items get the member's price. Given
+        /// while a saved sale is on screen, the card starts the next sale.
         /// </summary>
         private void HYHandle(string sr)
         {
@@ -269,6 +270,8 @@ namespace pos
                 SMlab.Text = "会员卡不存在!";
                 return;
             }
+            if (!this.PosSpDataGrid.Enabled)
+                this.NewSale();
             this.SetHY(hyid);
             SMlab.Text = null;
         }
@@ -417,9 +420,10 @@ namespace pos
                     this.SPHandle(key.spbm);
                     return true;
                 }
-                if (!this.PosSpDataGrid.Enabled && keycode >= Keys.F2 && keycode <= Keys.F9 && keycode != Keys.F8)
+                if (!this.PosSpDataGrid.Enabled && keycode >= Keys.F2 && keycode <= Keys.F9 && keycode != Keys.F8 && keycode != Keys.F7)
                 {
                     SMlab.Text = "流水单已经保存，请录入下一单!";
+                    SPTMBox.Text = null;
                     return true;
                 }
                 switch (keycode)

@@ -146,15 +146,16 @@ namespace PosDataLib
         }//现金
 
         /// <summary>
-        /// Only negative cash entries count, so the result is 0 or below. A return booked at
-        /// -9.9999 adds exactly that.
+        /// Only the cashier's negative cash entries count, so the result is 0 or below. A return
+        /// booked at -9.9999 adds exactly that.
         /// </summary>
         public double GetTHXJ(int ygh, string starttime, string endtime)
         {
             double xjje = 0;
             try
             {
-                string strCmd = @"select sum(xjje) as [je] from QTXJ_Table where xjje<0 and QTXJ_Table.CLTime between ? and ?";
+                string strCmd = string.Format(@"select sum(xjje) as [je] from QTXJ_Table where xjje<0 and QTXJ_Table.CLTime between ? and ? and QTXJ_Table.ygh_id={0}",
+                    ygh.ToString());
                 using (OleDbCommand cmd = new OleDbCommand(strCmd, con))
                 {
                     cmd.Parameters.Add("@starttime", OleDbType.DBTimeStamp).Value = starttime;
