@@ -20,13 +20,15 @@ namespace SuperMarket.Tests
             return sprkclass;
         }
 
-        // SPRKForm.AddSP: a new product gets its record and its price row.
+        // SPRKForm.AddSP: a new product gets its record and its price row, the prices not entered
+        // taken from the retail price.
         private static int NewProduct(SPRKClass sprkclass, string sptm, string spmc)
         {
             SPRKStruct sprkdata = new SPRKStruct();
             sprkdata.sptm = sptm;
             sprkdata.spmc = spmc;
-            sprkdata.splsj = 5;
+            sprkdata.splsj = 3.5;
+            sprkdata.spdqlsj = sprkdata.zdlsj = sprkdata.hyj1 = sprkdata.hyj2 = sprkdata.hyj3 = sprkdata.hyj4 = sprkdata.splsj;
             Assert.Equal(1, sprkclass.SetSPZL(sprkdata));
             sprkdata.spzl_id = sprkclass.GetNewSPZLid();
             Assert.Equal(1, sprkclass.SetSPJG_Table(sprkdata));
@@ -57,7 +59,25 @@ namespace SuperMarket.Tests
             Assert.Equal(id, spzlclass.GetSelSPid(0));
             SPRKStruct sprkdata = Line(sprkclass, id, 0, 1, 0);
             Assert.Equal("雀巢咖啡", sprkdata.spmc);
-            Assert.Equal(5, sprkdata.splsj);
+            Assert.Equal(3.5, sprkdata.splsj);
+        }
+
+        [Fact]
+        public void NewProductRingsUpAtItsRetailPriceForMembersToo()
+        {
+            SPRKClass sprkclass = Receipt(TestDb.Open());
+            NewProduct(sprkclass, "6901", "咖啡");
+            HYTable hy = new HYTable();
+            hy.con = sprkclass.con;
+            hy.InsertHY("8001", "张三", "", 1, "13900000000", "", "", false);
+            int hyid = hy.GetHYid("8001");
+            hy.SetZJF(hyid, 10);
+            foreach (int member in new int[] { 0, hyid })
+            {
+                double[] ys = { 0 };
+                TillTests.Scan(TillTests.Sale(sprkclass.con, ys), "6901", member);
+                Assert.Equal(3.5, ys[0]);
+            }
         }
 
         [Fact]

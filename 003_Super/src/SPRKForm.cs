@@ -255,9 +255,15 @@ namespace Super
             }
         }
 
-        //新商品写进商品资料和商品价格
+        //新商品写进商品资料和商品价格;未定的当前售价、最低价和会员价取零售价(同ZLForm.LSJBox_Leave)
         private bool AddSP()
         {
+            if (sprkdata.spdqlsj == 0 || sprkdata.spdqlsj > sprkdata.splsj) sprkdata.spdqlsj = sprkdata.splsj;
+            if (sprkdata.zdlsj == 0 || sprkdata.zdlsj > sprkdata.splsj) sprkdata.zdlsj = sprkdata.splsj;
+            if (sprkdata.hyj1 == 0) sprkdata.hyj1 = sprkdata.splsj;
+            if (sprkdata.hyj2 == 0) sprkdata.hyj2 = sprkdata.splsj;
+            if (sprkdata.hyj3 == 0) sprkdata.hyj3 = sprkdata.splsj;
+            if (sprkdata.hyj4 == 0) sprkdata.hyj4 = sprkdata.splsj;
             if (sprkclass.SetSPZL(sprkdata) == 0) return false;
             sprkdata.spzl_id = sprkclass.GetNewSPZLid();
             if (sprkclass.SetSPJG_Table(sprkdata) == 0) return false;
@@ -324,8 +330,9 @@ namespace Super
         //删除选中商品
         private void ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            if (SPRKGridView.CurrentCell == null) return;
-            SPRKGridView.Rows.RemoveAt(SPRKGridView.CurrentCell.RowIndex);
+            if (SPRKGridView.CurrentRow == null) return;
+            //同Del键:删除绑定的数据行(Mono下Rows.RemoveAt只移走表格行)
+            ((DataRowView)SPRKGridView.CurrentRow.DataBoundItem).Delete();
         }
 
         //清空列表

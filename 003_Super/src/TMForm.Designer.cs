@@ -33,6 +33,7 @@ namespace Super
             this.MCBox = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.DYbut = new System.Windows.Forms.Button();
+            this.Code39but = new System.Windows.Forms.Button();
             this.DTFScombo = new System.Windows.Forms.ComboBox();
             this.label6 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
@@ -103,6 +104,7 @@ namespace Super
             this.tabPage1.Controls.Add(this.groupBox2);
             this.tabPage1.Controls.Add(this.groupBox1);
             this.tabPage1.Controls.Add(this.DYbut);
+            this.tabPage1.Controls.Add(this.Code39but);
             this.tabPage1.Controls.Add(this.DTFScombo);
             this.tabPage1.Controls.Add(this.label6);
             this.tabPage1.Controls.Add(this.button1);
@@ -267,6 +269,16 @@ namespace Super
             this.DYbut.Text = "打印";
             this.DYbut.UseVisualStyleBackColor = true;
             this.DYbut.Click += new System.EventHandler(this.DYbut_Click);
+            // 
+            // Code39but
+            // 
+            this.Code39but.Location = new System.Drawing.Point(176, 410);
+            this.Code39but.Name = "Code39but";
+            this.Code39but.Size = new System.Drawing.Size(83, 23);
+            this.Code39but.TabIndex = 18;
+            this.Code39but.Text = "Code39条码";
+            this.Code39but.UseVisualStyleBackColor = true;
+            this.Code39but.Click += new System.EventHandler(this.Code39but_Click);
             // 
             // DTFScombo
             // 
@@ -760,6 +772,7 @@ namespace Super
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Button DYbut;
+        private System.Windows.Forms.Button Code39but;
         private System.Windows.Forms.ComboBox DTFScombo;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Button button1;

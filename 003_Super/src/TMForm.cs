@@ -511,6 +511,13 @@ namespace Super
             }
         }
 
+        //单张Code39条码打印
+        private void Code39but_Click(object sender, EventArgs e)
+        {
+            TMPRINTForm tmprintform = new TMPRINTForm();
+            tmprintform.ShowDialog();
+        }
+
         private void DYbut_Click(object sender, EventArgs e)
         {
             try
