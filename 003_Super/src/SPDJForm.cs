@@ -1481,6 +1481,10 @@ namespace Super
                 TreeNode tn = LXtree.Nodes[0].Nodes.Insert(LXtree.SelectedNode.Index + 1, "");
                 tn.Tag = 0;
                 LXtree.SelectedNode = tn;
+                // Mono: selecting the node rebinds the grid, which takes the focus, and the grid's
+                // Leave selects LSJBox; focusing the tree first lets that happen before the edit
+                // box gets the focus.
+                LXtree.Focus();
                 tn.BeginEdit();
             }
             catch (Exception) { }

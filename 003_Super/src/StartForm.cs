@@ -49,8 +49,9 @@ namespace Super
         }
 
         /// <summary>
-        /// Runs on the worker thread. The login dialog and the main window both get their message
-        /// loops on this thread, so anything touching the splash form goes through Invoke.
+        /// Runs on the splash form's thread (see StartForm_Load). The login dialog gets its message
+        /// loop here, and the main window is shown in the splash form's loop; the Invoke calls on the
+        /// splash form run at once on its own thread.
         /// </summary>
         private static void startfn(object obj)
         {
@@ -81,7 +82,7 @@ namespace Super
                     stf.Hide();
                     return;
                 });
-                Application.Run(sp);
+                sp.Show();
             }
         }
 
@@ -105,10 +106,10 @@ namespace Super
                 base.Close();
                 return;
             }
-            this.th = new Thread(new ParameterizedThreadStart(StartForm.startfn));
-            // Background, so this thread alone does not keep the process alive.
-            this.th.IsBackground = true;
-            this.th.Start(this);
+            // Mono: its X11 driver hangs with windows on two GUI threads, so the login and the main
+            // window run on this thread and in its message loop (startfn shows the main window
+            // rather than running a second loop), once the splash is shown.
+            this.BeginInvoke(new ParameterizedThreadStart(StartForm.startfn), this);
         }
     }
 }

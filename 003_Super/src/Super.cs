@@ -80,6 +80,9 @@ namespace Super
                 // This is wired here rather than in the designer. Load runs once per form, so the
                 // handler is attached only once.
                 this.listView.MouseUp += new System.Windows.Forms.MouseEventHandler(this.listView_MouseUp);
+                // Mono places an MDI child at a default position, each one further right and down,
+                // unless its start position is manual: the screens open at the right panel's corner.
+                this.panelright.ControlAdded += delegate(object o, ControlEventArgs ce) { ((Form)ce.Control).StartPosition = FormStartPosition.Manual; };
 
                 //定义所有的模块变量并初始化
 
