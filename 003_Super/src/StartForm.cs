@@ -14,7 +14,6 @@ namespace Super
     {
         private IContainer components;
         private Mutex newMutex;
-        private Thread th;
 
         public StartForm()
         {
@@ -109,7 +108,7 @@ namespace Super
             // Mono: its X11 driver hangs with windows on two GUI threads, so the login and the main
             // window run on this thread and in its message loop (startfn shows the main window
             // rather than running a second loop), once the splash is shown.
-            this.BeginInvoke(new ParameterizedThreadStart(StartForm.startfn), this);
+            this.BeginInvoke((MethodInvoker) delegate { StartForm.startfn(this); });
         }
     }
 }
