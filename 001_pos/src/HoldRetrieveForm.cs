@@ -344,9 +344,14 @@ namespace pos
                 }
                 if (e.KeyCode == Keys.Delete)
                 {
-                    // The list is rebound before the grid's own Delete handling runs; Handled
-                    // stays false so that handling still happens.
+                    // The list is rebound before the grid's own Delete handling runs, and the chosen
+                    // row made current again; Handled stays false so that handling still happens.
+                    int rindex_del = this.GQDdataGridView.CurrentRow != null ? this.GQDdataGridView.CurrentRow.Index : -1;
                     this.GQDdataGridView.DataSource = HoldTable.GetQTLSTable();
+                    if (rindex_del >= 0 && rindex_del < this.GQDdataGridView.RowCount)
+                    {
+                        this.GQDdataGridView.CurrentCell = this.GQDdataGridView.Rows[rindex_del].Cells[0];
+                    }
                     e.Handled = false;
                     // With no rows left, focus goes back to the box.
                     if (this.GQDdataGridView.RowCount == 0)
