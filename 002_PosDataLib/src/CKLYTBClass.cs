@@ -310,7 +310,7 @@ namespace PosDataLib
                 {
                     while (reader.Read())
                     {
-                        result = Convert.ToDouble(reader["kc"]);
+                        result = reader["kc"] == DBNull.Value ? 0 : Convert.ToDouble(reader["kc"]);
                     }
 
                 }
