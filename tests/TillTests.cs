@@ -183,6 +183,23 @@ namespace SuperMarket.Tests
         }
 
         [Fact]
+        public void MemberWithoutALevelPriceGetsTheCurrentPrice()
+        {
+            OleDbConnection con = TestDb.Open();
+            AddItem(con, "6902", "面包", 10, 8, 9, null);
+            Exec(con, "UPDATE SPJG_Table SET SPHYJ=NULL, SPHYJ2=NULL, SPHYJ3=NULL, SPHYJ4=NULL");
+            SuperDataLib.HYTable hy = new SuperDataLib.HYTable();
+            hy.con = con;
+            hy.InsertHY("8001", "张三", "", 1, "13900000000", "", "", false);
+            int hyid = hy.GetHYid("8001");
+            hy.SetZJF(hyid, 10);
+            double[] ys = { 0 };
+            PosQtDataLibClass posdata = Sale(con, ys);
+            Assert.Equal(1, Scan(posdata, "6902", hyid));
+            Assert.Equal(10, ys[0]);
+        }
+
+        [Fact]
         public void HeldSaleComesBackWithItsMember()
         {
             OleDbConnection con = TestDb.Open();
@@ -236,6 +253,24 @@ namespace SuperMarket.Tests
             card.con = con;
             Assert.Equal(90, card.GetCZJE(hyid));
             Assert.Equal(1, hy.GetHYZJF(hyid));
+        }
+
+        [Fact]
+        public void CreditCheckoutBeyondTheBalanceBooksTheBillAsDebt()
+        {
+            OleDbConnection con = TestDb.Open();
+            AddItem(con, "6902", "面包", 10, 8, 9, null);
+            SuperDataLib.HYTable hy = new SuperDataLib.HYTable();
+            hy.con = con;
+            hy.InsertHY("8001", "张三", "", 1, "13900000000", "", "", false);
+            int hyid = hy.GetHYid("8001");
+            double[] ys = { 0 };
+            PosQtDataLibClass posdata = Sale(con, ys);
+            posdata.InsterCZJE(hyid, 0, 1, 1, 5);
+            Scan(posdata, "6902", hyid);
+            int id = posdata.QTLStoSPQTXSAndCKTable("L1", 1, hyid, ys[0], 1, 4);
+            Assert.Equal(-ys[0], Convert.ToDouble(Scalar(con, "select czje from QTKF_Table where czyy=3 and spqtxs_id=" + id)));
+            Assert.Equal(0, Convert.ToInt32(Scalar(con, "select count(*) from QTXJ_Table where spqtxs_id=" + id)));
         }
 
         [Fact]

@@ -553,8 +553,8 @@ namespace PosDataLib
         {
             try
             {
-                // The id is compared as a quoted string literal.
-                OleDbCommand cmd = new OleDbCommand("DELETE FROM SPQTXS_Table where id='" + spqtxs_id + "'", con);
+                // The id is compared as a number.
+                OleDbCommand cmd = new OleDbCommand("DELETE FROM SPQTXS_Table where id=" + spqtxs_id, con);
                 cmd.Connection = con;
                 cmd.ExecuteNonQuery();
             }
@@ -1162,6 +1162,7 @@ namespace PosDataLib
                     }
                     else
                     {
+                        reader.Close();
                         return 0;
                     }
                 }
@@ -1255,8 +1256,8 @@ namespace PosDataLib
                                 if (tmpdj == 0 && !Convert.IsDBNull(reader["SPDQZKJ"]))
                                     dr["SPXSJ"] = reader["SPDQZKJ"];
                                 // Levels 0 to 4 each choose their own price column. A null price,
-                                // or a level outside 0 to 4, leaves SPXSJ unset for the XJ line
-                                // below.
+                                // or a level outside 0 to 4, falls back to the current discount
+                                // price.
                                 if (tmpdj == 1 && !Convert.IsDBNull(reader["SPHYJ"]))
                                     dr["SPXSJ"] = reader["SPHYJ"];
                                 if (tmpdj == 2 && !Convert.IsDBNull(reader["SPHYJ2"]))
@@ -1265,6 +1266,8 @@ namespace PosDataLib
                                     dr["SPXSJ"] = reader["SPHYJ3"];
                                 if (tmpdj == 4 && !Convert.IsDBNull(reader["SPHYJ4"]))
                                     dr["SPXSJ"] = reader["SPHYJ4"];
+                                if (Convert.IsDBNull(dr["SPXSJ"]))
+                                    dr["SPXSJ"] = reader["SPDQZKJ"];
                             }
                             else
                             {
@@ -1315,6 +1318,7 @@ namespace PosDataLib
                     }
                     else
                     {
+                        reader.Close();
                         return -1;
                     }
                 }
@@ -1409,6 +1413,7 @@ namespace PosDataLib
                     }
                     else
                     {
+                        reader.Close();
                         return 0;
                     }
                 }
@@ -1686,7 +1691,7 @@ namespace PosDataLib
         {
             int tmpzs = 0;
             string strcoll = "SELECT SPQTXS_Table.[id]" +
-"  FROM [pos_data].[dbo].[SPQTXS_Table]join SPCK_Table on SPCK_Table.SPQTXS_id=SPQTXS_Table.id " +
+"  FROM [SPQTXS_Table] inner join SPCK_Table on SPCK_Table.SPQTXS_id=SPQTXS_Table.id " +
 " where SPQTXS_Table.QTLSH=?";
             try
             {
@@ -1705,6 +1710,7 @@ namespace PosDataLib
                     }
                     else
                     {
+                        reader.Close();
                         return 0;
                     }
                 }
@@ -1798,7 +1804,7 @@ namespace PosDataLib
         /// <param name="spqtxs_id"></param>
         /// <param name="ygh"></param>
         /// <param name="hy_id"></param>
-        /// <param name="fkfs">1为现金支付，2为预立支付，3为充值金额支付，4先充值金额支付，不足部分现金支付</param>
+        /// <param name="fkfs">1为现金支付，2为预立支付，3为充值金额支付，4赊帐，余额不足时整单记欠款(czyy 3)</param>
         /// <param name="ys"></param>
         /// <returns></returns>
         bool AddSKTB(int spqtxs_id, int ygh, int hy_id, int fkfs, double ys)
@@ -1853,7 +1859,7 @@ namespace PosDataLib
         /// <param name="hy_id"></param>
         /// <param name="spqtxs_id">对于商品消费，此值为商品销售单的编号，对于赠送金额此处为空</param>
         /// <param name="ygh_id"></param>
-        /// <param name="czyy">1为新建会员赠送冲值金额，2为商品消费，3为收银机赠送</param>
+        /// <param name="czyy">1为新建会员赠送冲值金额，2为商品消费，3为赊帐欠款</param>
         /// <param name="czje">冲值金额</param>
         /// <returns></returns>
         public bool InsterCZJE(int hy_id, int spqtxs_id, int ygh_id, int czyy, double czje)
