@@ -121,7 +121,6 @@ namespace PosDataLib
                 row["GDSJ"] = gdsj;
                 row["hyid"] = hy_id;
 
-                qtgd_table.Rows.Add(row);
 
                 using (OleDbCommand cmd = new OleDbCommand("INSERT INTO QTGD_Table (GDH, LSH,GDSJ,hyid)"
                   + "VALUES (?,?,?,?)", con))
@@ -132,6 +131,7 @@ namespace PosDataLib
                     cmd.Parameters.Add("@hyid",OleDbType.Integer,4,"hyid").Value = hy_id;
 
                     cmd.ExecuteNonQuery();
+                    qtgd_table.Rows.Add(row);
                     i = Convert.ToInt32(gdh);
                 }
                 return i;
@@ -153,7 +153,8 @@ namespace PosDataLib
                 using (OleDbCommand cmd = new OleDbCommand(strCmd,con))
                 {
                     cmd.Parameters.Add("@GDH", OleDbType.Integer, 4, "GDH").Value = gdh;
-                    OleDbDataReader dr = cmd.ExecuteReader();
+                    using (OleDbDataReader dr = cmd.ExecuteReader())
+                    {
                     if (!dr.HasRows)
                     {
                         return 0;
@@ -164,6 +165,7 @@ namespace PosDataLib
                     }
                     dr.Close();
                     return hyid;
+                    }
                 }
             }
             catch (Exception )
