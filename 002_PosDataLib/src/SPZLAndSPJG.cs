@@ -122,7 +122,7 @@ namespace PosDataLib
             {
                 if (spzl_table.Rows.Count > rowcount)
                 {
-                    spzl_table.Rows[rowcount]["save"] = 0;
+                    spzl_table.Rows[rowcount]["save"] = 1;
                 }
 
             }
