@@ -32,8 +32,8 @@ namespace PosDataLib
             {
                 string mystr = string.Format("select * from Set_Table");
                 OleDbDataAdapter myadp = new OleDbDataAdapter(mystr, con);
-                // Fill adds to Set_table without clearing it, and only row 0 is read, so later
-                // calls still return the first row ever loaded.
+                // Set_table is cleared before each Fill, and only row 0 is read.
+                Set_table.Clear();
                 myadp.Fill(Set_table);
                 if (Set_table.Rows.Count == 0)
                 {
@@ -85,10 +85,12 @@ namespace PosDataLib
                     {
                         result = Convert.ToDouble(myReader["XFQSDJF"]);
                     }
+                    myReader.Close();
                     return result;
                 }
                 else
                 {
+                    myReader.Close();
                     return 0;
                 }
 
@@ -120,10 +122,12 @@ namespace PosDataLib
                         // going to even: 0.5 gives 0 and 1.5 gives 2.
                         result = Convert.ToInt32(myReader["JF1ZK"]);
                     }
+                    myReader.Close();
                     return result;
                 }
                 else
                 {
+                    myReader.Close();
                     return 0;
                 }
 
