@@ -617,10 +617,12 @@ namespace PosDataLib
 						if (Convert.ToInt32(SH_table.Rows[i]["spck_id"]) == 0)
 						{
 							int spck_id = SaveSPCKTable(i, QTXS_id);
+							if (spck_id == 0)
+							{
+								continue;
+							}
 
-
-							// A failed save stores 0 here, so the row stays marked unsaved and
-							// AddCKLY still runs with spck_id 0.
+							// A failed save leaves the row marked unsaved and skips AddCKLY.
 							SH_table.Rows[i]["spck_id"] = spck_id;
 							int spzl_id = Convert.ToInt32(SH_table.Rows[i]["SPZL_id"]);
 							double cksl = Convert.ToDouble(SH_table.Rows[i]["LSSL"]);
