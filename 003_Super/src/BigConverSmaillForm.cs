@@ -632,7 +632,7 @@ namespace Super
                     }
                 }
                 // Stock is booked only when GetCurrentTB returns a non-null value for the bulk
-                // item. Otherwise the click does nothing further.
+                // item. Otherwise a failure is shown.
                 if (bigtosmallclass.GetCurrentTB(dsp_id)!=null)
                 {
                     // The two counts are checked again here because the boxes stay editable after
@@ -646,12 +646,22 @@ namespace Super
                     }
                     // Passes the small product id, the number of packages split and the units per
                     // package. For example, splitting 2 boxes of 36 passes DBSL = 2 and XBSL = 36.
-                    bigtosmallclass.XBZRK(xbsp_id, DBSL, XBSL);
+                    if (!bigtosmallclass.XBZRK(xbsp_id, DBSL, XBSL))
+                    {
+                        MessageBox.Show("失败!", "海川提示");
+                        return;
+                    }
                     this.Close();
+                }
+                else
+                {
+                    MessageBox.Show("失败!", "海川提示");
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show("失败!" + ex.Message, "海川提示");
+            }
         }
 
         private void SPMCBox_KeyDown(object sender, KeyEventArgs e)
