@@ -10,8 +10,8 @@ namespace Super
     /// <summary>
     /// Pop-up that lists product categories in a tree and returns the picked name in lxmc. The tree
     /// always has one root. The root's first child is a fixed entry tagged -1, and category nodes
-    /// follow, tagged with their id. So a child's index minus one is its row in the table LXClass
-    /// loaded.
+    /// follow, tagged with their id. Rows with a negative id get no node, so delete and rename find
+    /// the row by the node's tag.
     /// </summary>
     public class DLSetForm : Form
     {
@@ -80,8 +80,7 @@ namespace Super
                     this.treeView1.Nodes[0].Nodes.Clear();
                 }
                 this.treeView1.Nodes.Clear();
-                // The tree is rebuilt from freshly loaded rows after every add and delete, so node
-                // positions keep matching row numbers.
+                // The tree is rebuilt from freshly loaded rows after every add and delete.
                 this.lxclass.GetSPDLTable();
                 int rowCount = this.lxclass.GetRowCount();
                 TreeNode node = this.treeView1.Nodes.Add("商品类型");
@@ -216,10 +215,12 @@ namespace Super
             {
                 if (((this.treeView1.SelectedNode != null) && (this.treeView1.SelectedNode.Index != 0)) && (Convert.ToInt32(this.treeView1.SelectedNode.Tag) != -1))
                 {
-                    // Both lookups use the row before the node's index. A zero id or location is
-                    // taken as no matching row, and nothing is deleted.
-                    int lxloc = this.lxclass.GetSPDLloc(this.treeView1.SelectedNode.Index - 1);
-                    int lxid = this.lxclass.GetSPDLid(this.treeView1.SelectedNode.Index - 1);
+                    // Both lookups use the row whose id matches the node's tag. A zero id or
+                    // location is taken as no matching row, and nothing is deleted.
+                    string mc = null;
+                    int row = this.lxclass.GetSPDLMc(Convert.ToInt32(this.treeView1.SelectedNode.Tag), ref mc);
+                    int lxloc = this.lxclass.GetSPDLloc(row);
+                    int lxid = this.lxclass.GetSPDLid(row);
                     if ((lxid != 0) && (lxloc != 0))
                     {
                         if (this.lxclass.DeleteDL(lxid, lxloc))
@@ -273,10 +274,10 @@ namespace Super
                         }
                         else
                         {
-                            // The row comes from the selected node, which is the one being edited
+                            // The id comes from the selected node's tag, which is the one being edited
                             // because rename and insert both edit the selection. An id of 0 counts
                             // as not found and rejects the label.
-                            int spdlid = this.lxclass.GetSPDLid(this.treeView1.SelectedNode.Index - 1);
+                            int spdlid = Convert.ToInt32(this.treeView1.SelectedNode.Tag);
                             if (spdlid == 0)
                             {
                                 e.CancelEdit = true;
