@@ -91,11 +91,10 @@ namespace Super
         private int CalculateCheckSumDigit()
         {
             int num3;
-            int num2;
             int num4 = 0;
-            // Counts 1-based positions from the left; odd ones weigh 1 and even ones 3, so for 12
-            // digits this matches yz.
-            for (num3 = num2 = this.m_csMessage.Length; num3 >= 1; num3--)
+            // Sums the first 12 digits by 1-based position from the left; odd ones weigh 1 and even
+            // ones 3, as yz does. A 13th digit is not read.
+            for (num3 = 12; num3 >= 1; num3--)
             {
                 int num = (num3 % 2) == 1 ? (this.m_csMessage[num3 - 1] - '0') : ((this.m_csMessage[num3 - 1] - '0') * 3);
                 num4 += num;
