@@ -438,6 +438,10 @@ namespace Super
             {
                 SPRKGridView.CurrentCell.Value = oldvalue;
             }
+            catch (FormatException ex)
+            {
+                SPRKGridView.CurrentCell.Value = oldvalue;
+            }
         }
 
 
@@ -576,7 +580,11 @@ namespace Super
         {
             try
             {
-                pdclass.SavePD_Table();
+                // SavePD_Table returns 0 on error, and also after saving an empty list.
+                if (pdclass.SavePD_Table() == 0 && SPRKGridView.RowCount > 0)
+                {
+                    MessageBox.Show("盘点表保存失败", "提示");
+                }
             }
             catch (Exception ex)
             { }
