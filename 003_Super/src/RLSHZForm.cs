@@ -87,10 +87,10 @@ namespace Super
                 g.DrawString(ygh.ToString("000"), new Font("宋体", 9, FontStyle.Bold), new SolidBrush(Color.Black), new PointF(local[5], j));
                 g.DrawLine(new Pen(Color.CadetBlue, 1), new Point(local[0] - 50, j + 23), new Point(local[6], j + 23));
             }
-            // The write-off and counter-return rows appear only on the page that holds the last
-            // slip, and only when there is at least one slip. They use the next two row slots and
-            // are not counted in rowcount or page.
-            if (bzj == rowcount && rowcount > 0)
+            // The write-off and counter-return rows follow the last slip, on the next page when
+            // the last page is full, and only when there is at least one slip. They use the next
+            // two row slots and are not counted in rowcount.
+            if (bzj == rowcount && rowcount > 0 && bzj - i < rowofpage)
             {
                 //报损的情况
                 j = 60 + (bzj - i) * 30;
@@ -191,14 +191,11 @@ namespace Super
                 //页码的获得
                 if (rowcount > 0)
                 {
-                    // Page count is rounded up: 31 slips at 15 rows per page gives 2 full pages
-                    // plus 1, so 3 pages. rowofpage comes from Load; if it is zero the division
+                    // One page more than the full pages: 31 slips at 15 rows per page gives 2 full
+                    // pages plus 1, so 3 pages; 30 gives 3 too, the last holding only the write-off
+                    // and return rows. rowofpage comes from Load; if it is zero the division
                     // throws and the catch shows the settings message.
-                    page = rowcount / rowofpage;
-                    if (rowcount % rowofpage > 0)
-                    {
-                        page++;
-                    }
+                    page = rowcount / rowofpage + 1;
                     curpage = 0;
                 }
                 //求总体的值,即是流水单的利润
@@ -412,7 +409,7 @@ namespace Super
                 g.DrawString("日流水单汇总表", tem, bsh, tempoint);
                 pointof.Y = pointof.Y + (int)span.Height + 10;
                 //日期的左边
-                string temday = "日期:" + DateTime.Now.ToShortDateString();
+                string temday = "日期:" + dateTimePicker1.Value.ToShortDateString();
                 //小的表,即是副小标
                 Font apid = new Font("宋题", 9, FontStyle.Bold);
                 g.DrawString(temday, apid, bsh, pointof);
@@ -448,17 +445,13 @@ namespace Super
                 //求出打印的页码
                 if (bzrowofpage != 0)
                 {
-                    // Printed page count is rounded up the same way as on screen: 31 rows at 20
-                    // per page gives 2 pages.
-                    bzintPage = BZTBrowcount / bzrowofpage;
+                    // Printed pages are counted the same way as on screen: 31 rows at 20 per page
+                    // give 2 pages, 40 give 3.
+                    bzintPage = BZTBrowcount / bzrowofpage + 1;
                 }
                 else
                 {
                     return;
-                }
-                if (BZTBrowcount % bzrowofpage != 0)
-                {
-                    bzintPage++;
                 }
                 // The first printed slip index is bzcurpage * bzrowofpage, counted across the
                 // whole day's slips.
@@ -495,8 +488,8 @@ namespace Super
                     pointof.Y = pointof.Y + 15;
                 }
                 // As on screen, the write-off and return rows follow only the last printed slip,
-                // and only when there is at least one slip.
-                if (oo == BZTBrowcount && BZTBrowcount > 0)
+                // on the next page when that one is full, and only when there is at least one slip.
+                if (oo == BZTBrowcount && BZTBrowcount > 0 && oo - tempage < bzrowofpage)
                 {
                     //打印报损的情况
                     g.DrawString("今日报损商品件数", apid, bsh, new PointF(pointof.X, pointof.Y));
