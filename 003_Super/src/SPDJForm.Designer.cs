@@ -367,7 +367,7 @@ namespace Super
             this.JFcheckBox.TabIndex = 22;
             this.JFcheckBox.Text = "计算会员积分";
             this.JFcheckBox.UseVisualStyleBackColor = true;
-            this.JFcheckBox.TextChanged += new System.EventHandler(this.LSJBox_TextChanged);
+            this.JFcheckBox.CheckedChanged += new System.EventHandler(this.LSJBox_TextChanged);
             this.JFcheckBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.JFcheckBox_KeyDown);
             // 
             // label15

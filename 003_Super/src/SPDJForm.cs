@@ -308,6 +308,8 @@ namespace Super
                 if (sprkclass.GetSPZLAndJG(id, null, ref sprkdata))
                 {
                     sprkdataAllCortrol();
+                    spzlchang = false;
+                    spjgchang = false;
                     return true;
                 }
                 else return false;
@@ -393,8 +395,8 @@ namespace Super
             }
         }
         /// <summary>
-        /// spzlchang is set by the product boxes and spjgchang by the price boxes, through the
-        /// TextChanged wiring in the designer. Savebut_Click uses the two flags to decide which
+        /// spzlchang is set by the product boxes and spjgchang by the price boxes and the points
+        /// box, through the TextChanged and CheckedChanged wiring in the designer. Savebut_Click uses the two flags to decide which
         /// writes to make.
         /// </summary>
         private bool spzlchang = false;
@@ -1161,10 +1163,12 @@ namespace Super
                             // The new product id is read back straight after the insert, because
                             // the price row below is linked to it.
                             sprkdata.spzl_id = sprkclass.GetNewSPZLid();
+                            oldspzlID = sprkdata.spzl_id;
                         }
                         else
                         {
                             MessageBox.Show("失败!", "华益提示");
+                            return;
                         }
                         // A new product always needs a price row, so a price write is forced even
                         // if no price box was edited.
@@ -1535,8 +1539,8 @@ namespace Super
                         e.CancelEdit = true;
                         return;
                     }
-                    // The category is found by the selected node's position, not by its tag.
-                    int spdl_id = lxclass.GetSPDLid(this.LXtree.SelectedNode.Index - 1);
+                    // The category is found by the selected node's tag.
+                    int spdl_id = Convert.ToInt32(this.LXtree.SelectedNode.Tag);
                     if (spdl_id == 0)
                     {
                         e.CancelEdit = true;
@@ -1574,8 +1578,10 @@ namespace Super
                     || this.LXtree.SelectedNode.Index == 0
                     || Convert.ToInt32(LXtree.SelectedNode.Tag) == -1)//传入的这点操作是非法的
                     return;
-                int SPDWloc = lxclass.GetSPDLloc(this.LXtree.SelectedNode.Index - 1);
-                int spdi_id = lxclass.GetSPDLid(this.LXtree.SelectedNode.Index - 1);
+                string mc = null;
+                int row = lxclass.GetSPDLMc(Convert.ToInt32(LXtree.SelectedNode.Tag), ref mc);
+                int SPDWloc = lxclass.GetSPDLloc(row);
+                int spdi_id = lxclass.GetSPDLid(row);
                 if (spdi_id == 0
                     || SPDWloc == 0)
                 {
