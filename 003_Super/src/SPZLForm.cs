@@ -50,8 +50,9 @@ namespace Super
                 // IniGrid loaded.
                 DLcombo.Text = null;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "提示");
             }
         }
         private void ChangGridWidth()
@@ -332,6 +333,7 @@ namespace Super
         {
             // The add path sets but to true and the edit path sets it to false. Both reuse the
             // same ZLForm.
+            if (zlform == null) return;
             zlform.but = true;
             ShowZLForm();
         }
