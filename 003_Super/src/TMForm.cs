@@ -1235,6 +1235,10 @@ namespace Super
                                 firstin = false;
                             }
                         }
+                        else
+                        {
+                            firstin = false;
+                        }
                     }
                 }
             }
@@ -1351,6 +1355,10 @@ namespace Super
                             {
                                 firstin = false;
                             }
+                        }
+                        else
+                        {
+                            firstin = false;
                         }
                     }
                 }
