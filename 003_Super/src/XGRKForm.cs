@@ -466,9 +466,11 @@ namespace Super
                 int ghsid = 0;  //供货商
                 if (GHScombo.Text.Length >0)
                 {
-                    // FindString takes the first item whose text starts with the typed text,
-                    // ignoring case. No match leaves ghsid at 0.
-                    GHScombo.SelectedIndex = GHScombo.FindString(GHScombo.Text);
+                    // FindStringExact takes the first item whose whole text equals the typed text,
+                    // ignoring case; failing that, FindString takes the first item that starts with
+                    // it. No match leaves ghsid at 0.
+                    int ghsindex = GHScombo.FindStringExact(GHScombo.Text);
+                    GHScombo.SelectedIndex = ghsindex != -1 ? ghsindex : GHScombo.FindString(GHScombo.Text);
                if (GHScombo.SelectedIndex == -1)
                {
                    ghsid = 0;
@@ -519,12 +521,14 @@ namespace Super
         {
             try
             {
-                // Only the returned name is copied into the text. The list bound in the
-                // constructor is not reloaded, so saving matches that name against the list as it
-                // was loaded then.
+                // The supplier list is reloaded, then the returned name is copied into the text,
+                // so saving matches that name against the current list.
                 GHSForm ghsform = new GHSForm(rkjlclass.con);
                 ghsform.StartPosition = FormStartPosition.CenterScreen;
                 ghsform.ShowDialog();
+                SuperDataLib.GHSClass ghsclass = new SuperDataLib.GHSClass();
+                ghsclass.con = rkjlclass.con;
+                GHScombo.DataSource = ghsclass.GetGHSTable();
                 GHScombo.Text = ghsform.ghs; 
             }
             catch (Exception)
