@@ -125,7 +125,8 @@ namespace Super
             try
             {
                 // The findsp guard stops a second lookup when Enter has already found this barcode
-                // and focus then moves on. It is only cleared again when a lookup misses.
+                // and focus then moves on. It is cleared again when a lookup misses, after a save,
+                // and when the form is shown blank.
                 if (!this.findsp && SPTMBox.TextLength > 0 && but)
                 {
                     if (this.CZSP(this.SPTMBox.Text))
@@ -218,11 +219,10 @@ namespace Super
                     {
                         return false;
                     }
-                    spzlandjgtable.GetSelSPid(spselectform.selsp - 1);
+                    int selid = spzlandjgtable.GetSelSPid(spselectform.selsp - 1);
 
-                    // Passing id 0 with a barcode looks the item up by barcode. CZSPForid does the
-                    // opposite, passing an id with a null barcode.
-                    if (sprkclass.GetSPZLAndJG(0, sptm, ref sprkdata))
+                    // The picked item is looked up by its id with a null barcode, as CZSPForid does.
+                    if (sprkclass.GetSPZLAndJG(selid, null, ref sprkdata))
                     {                      
                         return true;
                     }
@@ -983,6 +983,7 @@ namespace Super
                         else
                         {
                             MessageBox.Show("失败!", "兴客隆提示");
+                            return;
                         }
                         spjgchang = true;
                     }
@@ -1013,6 +1014,7 @@ namespace Super
                     Hide();
                 }
                 Inisprkdata();
+                findsp = false;
                 sprkdataAllCortrol();
 
                 SPTMBox.Select();
@@ -1203,6 +1205,7 @@ namespace Super
             if (but)
             {
                 Inisprkdata();
+                findsp = false;
                 sprkdataAllCortrol();
                
             }
