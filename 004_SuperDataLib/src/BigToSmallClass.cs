@@ -44,6 +44,8 @@ namespace SuperDataLib
                 using (cmd)
                 {
                     dataRead = cmd.ExecuteReader();
+                    using (dataRead)
+                    {
                     if (!dataRead.HasRows)
                     {
                         return false;
@@ -58,6 +60,7 @@ namespace SuperDataLib
                     }
                     dataRead.Close();
                     return true;
+                    }
                 }
 
             }
@@ -134,10 +137,10 @@ namespace SuperDataLib
             return 0;
         }
 
-        public void XBZRK(int xbzspzl_id,double zdbsl, double mdbtoxbsl)
+        public bool XBZRK(int xbzspzl_id,double zdbsl, double mdbtoxbsl)
         {
             Int32 c = sprktemp_table.Rows.Count;
-            if ((c == 0 )|| (mdbtoxbsl == 0) || ( zdbsl == 0) ) return;
+            if ((c == 0 )|| (mdbtoxbsl == 0) || ( zdbsl == 0) ) return true;
             int k=0;
             double p = zdbsl;
             while ((k<c) && (p>0))
@@ -150,9 +153,14 @@ namespace SuperDataLib
                 int qq = Convert.ToInt32(sprktemp_table.Rows[k]["GHS_id"]);
                 int gg= 2;
                 double jj = Convert.ToDouble(sprktemp_table.Rows[k]["JHJ"])/mdbtoxbsl;
-                InsterSPCK(xbzspzl_id, jj, ss, di, qq, gg, jj,1);
+                if (InsterSPCK(xbzspzl_id, jj, ss, di, qq, gg, jj,1) == 0)
+                {
+                    UpdataRK(Convert.ToInt32(sprktemp_table.Rows[k]["id"]), Convert.ToDouble(sprktemp_table.Rows[k]["RKSL"]));
+                    return false;
+                }
                 k = k + 1;
             }
+            return true;
         }
         private double ZRK(int selrk, double zdbsl)
         {
@@ -240,6 +248,7 @@ namespace SuperDataLib
 
                     if (!dataRead.HasRows)
                     {
+                        dataRead.Close();
                         return 0;
                     }
                     while (dataRead.Read())
