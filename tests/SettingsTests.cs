@@ -102,6 +102,7 @@ namespace SuperMarket.Tests
 
             clean.AddCKTB(7, "2026-01-01", "2026-01-31");
 
+            Assert.Equal(10.0, Scalar(con, "select SPSL from SPCK_Table where id=1"));
             Assert.Equal(0, Convert.ToInt32(Scalar(con, "select count(*) from SPQTXS_Table where id=2")));
             Assert.Equal(1, Convert.ToInt32(Scalar(con, "select count(*) from SPCK_Table where CKYY=1")));
             Assert.Equal(-5.0, Scalar(con, "select SPSL from SPCK_Table where CKYY=1"));

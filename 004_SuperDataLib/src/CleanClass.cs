@@ -75,12 +75,12 @@ namespace SuperDataLib
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         /// <summary>
         /// Collects the SPQTXS ids used in the range and deletes those records first, then the
-        /// sales lines themselves. Errors are swallowed silently.
+        /// sales lines themselves. Errors are passed on to the caller.
         /// </summary>
         private void DelQTLSTB(string startdate,string enddate)
         {
@@ -109,6 +109,7 @@ namespace SuperDataLib
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -286,7 +287,15 @@ namespace SuperDataLib
                 return;
 
             HandleQTKF(startdate, enddate, ygh);
-            DelQTLSTB(startdate,enddate);
+            try
+            {
+                DelQTLSTB(startdate,enddate);
+            }
+            catch (Exception Error)
+            {
+                MessageBox.Show(Error.Message, "提示！");
+                return;
+            }
 
             for (int i = 0; i < spzl_table.Rows.Count; i++)
             {
