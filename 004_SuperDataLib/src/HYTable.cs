@@ -40,6 +40,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -130,6 +131,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -173,6 +175,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         hykh = null;
                         return false;
                     }
@@ -212,6 +215,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -248,6 +252,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         phone = null;
                         return false;
                     }
@@ -286,6 +291,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         time = null;
                         return false;
                     }
@@ -324,6 +330,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         name = null;
                         return false;
                     }
@@ -362,6 +369,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         sr = null;
                         return false;
                     }
@@ -400,6 +408,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         dz = null;
                         return false;
                     }
@@ -438,6 +447,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         sm = null;
                         return false;
                     }
@@ -475,6 +485,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -510,6 +521,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -546,6 +558,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return false;
                     }
 
@@ -581,6 +594,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return false;
                     }
 
@@ -677,6 +691,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
@@ -877,13 +892,13 @@ namespace SuperDataLib
                     }
                     if (fkff == 1)
                     {
-                        sqlstr = "SELECT  sum(QTKF_Table.czje)  as [je]  FROM [HY_Table] inner join QTKF_Table on QTKF_Table.hy_id=HY_Table.id where StartTime>=? and QTKF_Table.czje>0";
+                        sqlstr = "SELECT  sum(QTKF_Table.czje)  as [je]  FROM [HY_Table] inner join QTKF_Table on QTKF_Table.hy_id=HY_Table.id where StartTime>=? and (select sum(q.czje) from QTKF_Table as q where q.hy_id=HY_Table.id)>0";
                     }
                     // As in GetCurrentTB, an fkff outside 0..2 leaves sqlstr null, and the
                     // resulting exception returns 0.
                     if (fkff == 2)
                     {
-                        sqlstr = "SELECT  sum(QTKF_Table.czje)  as [je]  FROM [HY_Table] inner join QTKF_Table on QTKF_Table.hy_id=HY_Table.id where StartTime>=? and QTKF_Table.czje<0";
+                        sqlstr = "SELECT  sum(QTKF_Table.czje)  as [je]  FROM [HY_Table] inner join QTKF_Table on QTKF_Table.hy_id=HY_Table.id where StartTime>=? and (select sum(q.czje) from QTKF_Table as q where q.hy_id=HY_Table.id)<0";
                     }
                 }
                 else
@@ -905,6 +920,7 @@ namespace SuperDataLib
 
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
 
