@@ -81,7 +81,8 @@ namespace SuperDataLib
                     cmd.Parameters.Add("@sptm", OleDbType.VarWChar).Value = sptm;
                     cmd.Parameters.Add("@spbm", OleDbType.VarWChar).Value = sptm;
                     cmd.Parameters.Add("@spmc", OleDbType.VarWChar).Value = "%" + sptm + "%";
-                    OleDbDataReader reader = cmd.ExecuteReader();
+                    using (OleDbDataReader reader = cmd.ExecuteReader())
+                    {
                     if (!reader.HasRows)
                     {
                         return 0;
@@ -97,7 +98,7 @@ namespace SuperDataLib
   
                     }
                     return id;
-
+                    }
                 }
             }
             catch (Exception e)
