@@ -121,6 +121,21 @@ namespace SuperMarket.Tests
         }
 
         [Fact]
+        public void DailySlipSummaryCountsEveryWrittenOffProduct()
+        {
+            LSBBClass ls = new LSBBClass();
+            ls.con = MakeData();
+            KCClass kc = new KCClass();
+            kc.con = ls.con;
+            Assert.True(kc.SPBS(Convert.ToInt32(TillTests.Scalar(ls.con, "select id from SPZL_Table where spmc='可乐'")), 2, 1));
+            Assert.True(kc.SPBS(Convert.ToInt32(TillTests.Scalar(ls.con, "select id from SPZL_Table where spmc='面包'")), 1, 1));
+            double cb = 0;
+            // 3 items written off, costing 2 cola at 2.00 and 1 bread at 3.00.
+            Assert.Equal(-3, ls.GetBSHJ(Today, null, ref cb), 2);
+            Assert.Equal(7, cb, 2);
+        }
+
+        [Fact]
         public void PurchaseAndStockReportSinceMonthStart()
         {
             JHKCBBClass jh = new JHKCBBClass();

@@ -143,10 +143,10 @@ namespace SuperDataLib
 					cmdstr = string.Format("SELECT sum(a.[SPSL]*a.SPXSJ) as [je] ,(SELECT (sum(CKSL*c.JHJ)) FROM ([CKLY_Table] inner join SPCK_Table c on c.id=CKLY_Table.RK_id) inner join SPCK_Table d on d.id=CKLY_Table.CK_id where CKLY_Table.SPZL_id=a.[SPZL_id] and d.CKYY=1 and d.SM='无流水单退货' and d.CKDateTime between  #{0}# and #{0} 23:59:59# and d.YGH_id={1} ) as [cb] FROM [SPCK_Table] a where a.CKYY=1 and a.SM='无流水单退货' and a.CKDateTime between  #{0}# and #{0} 23:59:59# and a.YGH_id={1} group by a.[SPZL_id] ", starttime, int.Parse(ygh).ToString());
 				}
 				using (OleDbCommand cmd = new OleDbCommand(cmdstr, con))
+				using (OleDbDataReader dr = cmd.ExecuteReader())
 				{
-					OleDbDataReader dr = cmd.ExecuteReader();
-					// With no matching rows both outputs are 0. The reader is left open on this
-					// path.
+					// With no matching rows both outputs are 0.
+					cb = 0;
 					if (!dr.HasRows)
 					{
 						cb = 0;
@@ -155,23 +155,14 @@ namespace SuperDataLib
 					//从第一行开始读取
 					while (dr.Read())
 					{
-						// Each row overwrites je and cb, so only the last product's figures are
-						// returned, not a total.
+						// Each row adds its product's figures to je and cb, giving the day's total.
 						if (dr["je"] != Convert.DBNull)
 						{
-							je = Convert.ToDouble(dr["je"]);
-						}
-						else
-						{
-							je = 0;
+							je += Convert.ToDouble(dr["je"]);
 						}
 						if (dr["cb"] != Convert.DBNull)
 						{
-							cb = Convert.ToDouble(dr["cb"]);
-						}
-						else
-						{
-							cb = 0;
+							cb += Convert.ToDouble(dr["cb"]);
 						}
 					}
 					dr.Close();
@@ -203,8 +194,9 @@ namespace SuperDataLib
 					cmdstr = string.Format("SELECT sum(a.[SPSL]*a.SPXSJ) as [je] ,(SELECT (sum(CKSL*c.JHJ)) FROM ([CKLY_Table] inner join SPCK_Table c on c.id=CKLY_Table.RK_id ) inner join SPCK_Table d on d.id=CKLY_Table.CK_id where CKLY_Table.SPZL_id=a.[SPZL_id] and d.CKYY=1 and d.SM='商品报损' and d.CKDateTime between  #{0}# and #{0} 23:59:59# and d.YGH_id={1} ) as [cb] FROM [SPCK_Table] a where a.CKYY=1 and a.SM='商品报损' and a.CKDateTime between  #{0}# and #{0} 23:59:59# and a.YGH_id={1} group by a.[SPZL_id] ", starttime, int.Parse(ygh).ToString());
 				}
 				using (OleDbCommand cmd = new OleDbCommand(cmdstr, con))
+				using (OleDbDataReader dr = cmd.ExecuteReader())
 				{
-					OleDbDataReader dr = cmd.ExecuteReader();
+					cb = 0;
 					if (!dr.HasRows)
 					{
 						cb = 0;
@@ -215,19 +207,11 @@ namespace SuperDataLib
 					{
 						if (dr["je"] != Convert.DBNull)
 						{
-							je = Convert.ToDouble(dr["je"]);
-						}
-						else
-						{
-							je = 0;
+							je += Convert.ToDouble(dr["je"]);
 						}
 						if (dr["cb"] != Convert.DBNull)
 						{
-							cb = Convert.ToDouble(dr["cb"]);
-						}
-						else
-						{
-							cb = 0;
+							cb += Convert.ToDouble(dr["cb"]);
 						}
 					}
 					dr.Close();
