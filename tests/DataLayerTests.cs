@@ -63,5 +63,16 @@ namespace SuperMarket.Tests
                 Assert.Equal(1, sheet.LastRowNum);
             }
         }
+
+        [Fact]
+        public void StockTakeRowThatCannotBeCountedIsNoRow()
+        {
+            OleDbConnection con = TestDb.Open();
+            new OleDbCommand("INSERT INTO PD_Table (spzl_id, kc, pdsl) VALUES (1, NULL, NULL)", con).ExecuteNonQuery();
+            PDClass pd = new PDClass();
+            pd.con = con;
+            pd.GetCurrentTB();
+            Assert.Equal(-1, pd.InsertPDTable(1, 1));
+        }
     }
 }

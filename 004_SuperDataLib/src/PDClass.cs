@@ -139,7 +139,7 @@ namespace SuperDataLib
             }
             catch (System.Exception e)
             {
-                return 0;
+                return -1;
             }
         }
 
@@ -172,7 +172,8 @@ namespace SuperDataLib
                 cmd.Connection = con;
                 cmd.CommandType=CommandType.Text;
                 cmd.CommandText=sql;
-                OleDbDataReader dbrd=cmd.ExecuteReader();
+                using (OleDbDataReader dbrd=cmd.ExecuteReader())
+                {
                 if (!dbrd.HasRows)
                 {
                     return null;
@@ -210,6 +211,7 @@ namespace SuperDataLib
                      dr["gx"] = false;
                 }
                 return dr;
+                }
             }
             catch (Exception e)
             {
