@@ -55,7 +55,7 @@ namespace SuperDataLib
                 { 
                    return 0;
                 }
-                if(myReader.Read()==true)
+                if(myReader.Read()==true && !(myReader["zye"] is DBNull))
                 {
                    sumye = Convert.ToDouble(myReader["zye"]);
                 }
@@ -68,7 +68,7 @@ namespace SuperDataLib
         public double GetQKE(int hyid)
         {
             double sumye = 0;
-            // Same NULL handling as GetZYE: a member with no czyy=3 rows gets 0 through the catch.
+            // Same NULL handling as GetZYE: a member with no czyy=3 rows gets 0.
             string sql = string.Format("select sum(czje) as [zye] FROM QTKF_Table where QTKF_Table.hy_id={0} and QTKF_Table.czyy=3", hyid.ToString());
             OleDbCommand DBcommand = new OleDbCommand(sql);
 
@@ -84,7 +84,7 @@ namespace SuperDataLib
                 {
                     return 0;
                 }
-                if (myReader.Read() == true)
+                if (myReader.Read() == true && !(myReader["zye"] is DBNull))
                 {
                     sumye = Convert.ToDouble(myReader["zye"]);
                 }
@@ -97,8 +97,7 @@ namespace SuperDataLib
 
 
         /// <summary>
-        /// Sums every czyy kind together. No rows gives NULL, which reaches the catch and returns
-        /// 0.
+        /// Sums every czyy kind together. No rows gives NULL, which returns 0.
         /// </summary>
         public double GetCZJE(int hy_id)
         {
@@ -116,7 +115,7 @@ namespace SuperDataLib
                     }
                     while (myReader.Read())
                     {
-                        sumje = Convert.ToDouble(myReader["je"]);
+                        if (!(myReader["je"] is DBNull)) sumje = Convert.ToDouble(myReader["je"]);
 
                     }
                     myReader.Close();
@@ -165,7 +164,7 @@ namespace SuperDataLib
           
 
             // Refreshes CZ_table, whose row count the checks below depend on.
-            GetCurrentTB(hy_id);
+            GetTempCZTB(hy_id, ref CZ_table);
             double sumz = GetZYE(hy_id);
             // With kqf set and too little balance, the whole amount is recorded as one czyy 3 row.
             // Without kqf the user is told and nothing is written.
@@ -195,8 +194,8 @@ namespace SuperDataLib
                 else
                 {
                     double ceffy = cjzje - sumye;
-                    InsterCZJE(hy_id, spqtxs_id, ygh_id, 2, ceffy);
-                    cjzje = cjzje - ceffy;
+                    InsterCZJE(hy_id, spqtxs_id, ygh_id, 2, sumye);
+                    cjzje = ceffy;
                     
                 }
                 ++i;
