@@ -51,8 +51,8 @@ namespace SuperDataLib
                    sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                    cmd = new OleDbCommand(sql, con);
                    using (cmd)
+                   using (dataRead = cmd.ExecuteReader())
                    {
-                       dataRead = cmd.ExecuteReader();
                        if (!dataRead.HasRows)
                        {
                            ygmc = null;
@@ -86,8 +86,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        return 0;
@@ -117,8 +117,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        ygkl = null;
@@ -153,8 +153,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        return 0;
@@ -186,8 +186,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        datatime = null;
@@ -256,8 +256,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where zt=true");
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        ygID = 0;
@@ -290,8 +290,8 @@ namespace SuperDataLib
                sql = String.Format("select * from LSH_Table where ind={0}", id.ToString());
                cmd = new OleDbCommand(sql, con);
                using (cmd)
+               using (dataRead = cmd.ExecuteReader())
                {
-                   dataRead = cmd.ExecuteReader();
                    if (!dataRead.HasRows)
                    {
                        return 0;
