@@ -115,10 +115,8 @@ namespace  SuperDataLib
             {
                 sqlCmd.Parameters.Add("@id", OleDbType.Integer, 4, "id").Value = id;
 
-                OleDbDataReader reader = sqlCmd.ExecuteReader();
-
-                // The reader is closed only on the path that reads rows; on this early return and
-                // on exceptions it stays open until collected.
+                // The reader is closed on every path, including this early return and exceptions.
+                using (OleDbDataReader reader = sqlCmd.ExecuteReader())
                 if (!reader.HasRows)
                 {
                     return 0;
