@@ -341,8 +341,8 @@ namespace SuperDataLib
                 if (start == null || end == null) return null;
                 if (spdl_id == 0)//选择所有的商品信息
                 {
-                    // sl is inserted with string.Format, so its text form follows the current
-                    // culture's decimal separator.
+                    // sl is formatted with the invariant culture, so its text form always uses
+                    // a period as the decimal separator.
                     sql = string.Format("SELECT b.spmc,b.spdw,b.SPDQZKJ,b.sptm," +
                         " iif(ISNULL((select -sum([SPSL]) from SPCK_Table " +
                         " where SPCK_Table.SPZL_id=b.id and SPCK_Table.CKYY=1 " +
@@ -365,7 +365,7 @@ namespace SuperDataLib
                         "  and SPCK_Table.CKYY=1 and  SPCK_Table.CKDateTime between " +
                         "  #{0} # and #{1}  23:59:59# and SPCK_Table.SM IS NULL)))<={2} " +
                         " and (select sum([SPSL]) from SPCK_Table  where SPCK_Table.SPZL_id=b.id )>0 "+
-                        " order by b.spdl_id", start, end, sl);
+                        " order by b.spdl_id", start, end, sl.ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace SuperDataLib
                       "  and SPCK_Table.CKYY=1 and  SPCK_Table.CKDateTime between " +
                       "  #{0} # and #{1}  23:59:59# and SPCK_Table.SM IS NULL)))<={2} and b.spdl_id={3} " +
                       " and (select sum([SPSL]) from SPCK_Table  where SPCK_Table.SPZL_id=b.id )>0 " +
-                       " order by b.spdl_id", start, end, sl,spdl_id);
+                       " order by b.spdl_id", start, end, sl.ToString(CultureInfo.InvariantCulture),spdl_id);
                 }
                 
                 OleDbDataAdapter da = new OleDbDataAdapter(sql, con);
