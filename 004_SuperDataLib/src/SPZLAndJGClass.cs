@@ -388,11 +388,12 @@ namespace SuperDataLib
                 string m_sql = string.Format("select sptm from SPZLAndSPJG where  SPZLAndSPJG.id={0}", spzlid.ToString());
                 using (OleDbCommand comm = new OleDbCommand(m_sql, con))
                 {
-                    // This reader is left open on the early return below. An open reader blocks
+                    // This reader is closed before each return below. An open reader blocks
                     // further commands on the same OLE DB connection.
                     OleDbDataReader privilege = comm.ExecuteReader();
                     if (!privilege.HasRows)
                     {
+                        privilege.Close();
                         return null;
                     }
                     // If several rows match, the last one read wins.
@@ -429,6 +430,7 @@ namespace SuperDataLib
                     OleDbDataReader privilege = comm.ExecuteReader();
                     if (!privilege.HasRows)
                     {
+                        privilege.Close();
                         return 0;
                     }
                     while (privilege.Read())
