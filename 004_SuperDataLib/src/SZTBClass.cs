@@ -74,21 +74,21 @@ namespace SuperDataLib
         /// </summary>
         public bool GetMC(int selrow,ref string mc)
         {
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return false;
             mc = SZSPTM_table.Rows[selrow]["spmc"].ToString();
             return true;
         }
         public bool GetBM(int selrow,ref string bm)
         {
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return false;
             bm = SZSPTM_table.Rows[selrow]["spbm"].ToString();
             return true;
         }
         public bool GetDW(int selrow,ref string dw)
         {
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return false;
             dw = SZSPTM_table.Rows[selrow]["spdw"].ToString();
             return true;
@@ -96,7 +96,7 @@ namespace SuperDataLib
         public double GetJG(int selrow)
         {
             double jg = 0;
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return 0;
             // A null cell reads as 0, so a missing price looks the same as a price of zero.
             if (SZSPTM_table.Rows[selrow]["spjg"] != Convert.DBNull)
@@ -106,7 +106,7 @@ namespace SuperDataLib
         public double GetSL(int selrow)
         {
             double sl = 0;
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return 0;
             if (SZSPTM_table.Rows[selrow]["spsl"] != Convert.DBNull)
                 sl = Convert.ToDouble(SZSPTM_table.Rows[selrow]["spsl"]);
@@ -115,7 +115,7 @@ namespace SuperDataLib
         public double GetXJ(int selrow)
         {
             double xj = 0;
-            if (selrow >= SZSPTM_table.Rows.Count)
+            if (selrow < 0 || selrow >= SZSPTM_table.Rows.Count)
                 return 0;
             if (SZSPTM_table.Rows[selrow]["xj"] != Convert.DBNull)
                 xj = Convert.ToDouble(SZSPTM_table.Rows[selrow]["xj"]);
