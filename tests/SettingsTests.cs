@@ -60,6 +60,8 @@ namespace SuperMarket.Tests
             till.con = con;
             Assert.Equal(5, till.Getxfqsdjf());
             Assert.Equal(1, till.GetDJFF());
+            Assert.Equal(1, settable.Setxfqsdjf(100, 200, 300, 400, 2.5, 1));
+            Assert.Equal(2.5, till.Getxfqsdjf());
         }
 
         [Fact]

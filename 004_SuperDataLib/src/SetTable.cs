@@ -23,7 +23,8 @@ namespace SuperDataLib
             {
                 string sql = string.Format("select * from Set_Table");
                 OleDbDataAdapter myAdapter = new OleDbDataAdapter(sql, con);
-                // Fill adds rows to this field table, and only Rows[0] is read.
+                // Set_table is cleared before each Fill, and only Rows[0] is read.
+                Set_table.Clear();
                 myAdapter.Fill(Set_table);
                 if (Set_table.Rows.Count == 0)
                 {
@@ -66,6 +67,7 @@ namespace SuperDataLib
                     OleDbDataReader myReader_DBMCGX = cmd.ExecuteReader();
                     if (!myReader_DBMCGX.HasRows)
                     {
+                        myReader_DBMCGX.Close();
                         return 0;
                     }
                     // With several rows, the value from the last row read wins.
@@ -98,7 +100,7 @@ namespace SuperDataLib
                     cmdSave.Parameters.Add("@JF2", OleDbType.Integer, 4, "JF2").Value = jf2;
                     cmdSave.Parameters.Add("@JF3", OleDbType.Integer, 4, "JF3").Value = jf3;
                     cmdSave.Parameters.Add("@JF4", OleDbType.Integer, 4, "JF4").Value = jf4;
-                    cmdSave.Parameters.Add("@XFQSDJF", OleDbType.Integer, 4, "XFQSDJF").Value = jf;
+                    cmdSave.Parameters.Add("@XFQSDJF", OleDbType.Double, 8, "XFQSDJF").Value = jf;
                     // jfjsff goes into JF1ZK only. JF2ZK to JF4ZK are always reset to 0.
                     cmdSave.Parameters.Add("@JF1ZK", OleDbType.Double, 8, "JF1ZK").Value = jfjsff;
                     cmdSave.Parameters.Add("@JF2ZK", OleDbType.Double, 8, "JF2ZK").Value = 0;
