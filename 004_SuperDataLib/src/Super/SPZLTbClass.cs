@@ -24,6 +24,7 @@ namespace Super
                 dataadapter.SelectCommand.Parameters.Add("@spmc", OleDbType.VarWChar).Value = "%" + tm + "%";
                 dataadapter.SelectCommand.Parameters.Add("@sptm", OleDbType.VarWChar).Value = (object)tm ?? DBNull.Value;
                 dataadapter.SelectCommand.Parameters.Add("@spbm", OleDbType.VarWChar).Value = (object)tm ?? DBNull.Value;
+                spzl_table.Clear();
                 dataadapter.Fill(spzl_table);
                 return spzl_table;
             }
