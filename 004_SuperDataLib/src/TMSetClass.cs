@@ -24,19 +24,21 @@ namespace SuperDataLib
                 string m_sql = string.Format("select * from TMSet_Table where id={0}", id.ToString());
                 using (OleDbCommand comm = new OleDbCommand(m_sql, con))
                 {
-                    OleDbDataReader privilege = comm.ExecuteReader();
-                    if (!privilege.HasRows)
+                    using (OleDbDataReader privilege = comm.ExecuteReader())
                     {
-                        bsm = null;
-                        return false;
-                    }
-                    while (privilege.Read())
-                    {
-                        bsm = Convert.ToString(privilege["BSM"]);
+                        if (!privilege.HasRows)
+                        {
+                            bsm = null;
+                            return false;
+                        }
+                        while (privilege.Read())
+                        {
+                            bsm = Convert.ToString(privilege["BSM"]);
 
+                        }
+                        privilege.Close();
+                        return true;
                     }
-                    privilege.Close();
-                    return true;
                 }
             }
             catch (Exception e)
@@ -57,21 +59,23 @@ namespace SuperDataLib
                 string m_sql = string.Format("select * from TMSet_Table where id={0}", id.ToString());
                 using (OleDbCommand comm = new OleDbCommand(m_sql, con))
                 {
-                    OleDbDataReader privilege = comm.ExecuteReader();
-                    if (!privilege.HasRows)
+                    using (OleDbDataReader privilege = comm.ExecuteReader())
                     {
-                        spm = 0;
-                        return 0;
-                    }
-                    while (privilege.Read())
-                    {
-                        // A DBNull SPM is left at 0. ZSM and XSM are not checked this way, so a
-                        // DBNull there throws and ends in the catch, which also returns 0.
-                        if (privilege["SPM"] != Convert.DBNull) spm = Convert.ToInt32(privilege["SPM"]);
+                        if (!privilege.HasRows)
+                        {
+                            spm = 0;
+                            return 0;
+                        }
+                        while (privilege.Read())
+                        {
+                            // A DBNull SPM is left at 0. ZSM and XSM are not checked this way, so a
+                            // DBNull there throws and ends in the catch, which also returns 0.
+                            if (privilege["SPM"] != Convert.DBNull) spm = Convert.ToInt32(privilege["SPM"]);
 
+                        }
+                        privilege.Close();
+                        return spm;
                     }
-                    privilege.Close();
-                    return spm;
                 }
             }
             catch (Exception e)
@@ -91,18 +95,20 @@ namespace SuperDataLib
                 string m_sql = string.Format("select * from TMSet_Table where id={0}", id.ToString());
                 using (OleDbCommand comm = new OleDbCommand(m_sql, con))
                 {
-                    OleDbDataReader privilege = comm.ExecuteReader();
-                    if (!privilege.HasRows)
+                    using (OleDbDataReader privilege = comm.ExecuteReader())
                     {
-                        return 0;
-                    }
-                    while (privilege.Read())
-                    {
-                        spm = Convert.ToInt32(privilege["ZSM"]);
+                        if (!privilege.HasRows)
+                        {
+                            return 0;
+                        }
+                        while (privilege.Read())
+                        {
+                            spm = Convert.ToInt32(privilege["ZSM"]);
 
+                        }
+                        privilege.Close();
+                        return spm;
                     }
-                    privilege.Close();
-                    return spm;
                 }
             }
             catch (Exception e)
@@ -121,18 +127,20 @@ namespace SuperDataLib
                 string m_sql = string.Format("select * from TMSet_Table where id={0}", id.ToString());
                 using (OleDbCommand comm = new OleDbCommand(m_sql, con))
                 {
-                    OleDbDataReader privilege = comm.ExecuteReader();
-                    if (!privilege.HasRows)
+                    using (OleDbDataReader privilege = comm.ExecuteReader())
                     {
-                        return 0;
-                    }
-                    while (privilege.Read())
-                    {
-                        spm = Convert.ToInt32(privilege["XSM"]);
+                        if (!privilege.HasRows)
+                        {
+                            return 0;
+                        }
+                        while (privilege.Read())
+                        {
+                            spm = Convert.ToInt32(privilege["XSM"]);
 
+                        }
+                        privilege.Close();
+                        return spm;
                     }
-                    privilege.Close();
-                    return spm;
                 }
             }
             catch (Exception e)
@@ -197,9 +205,11 @@ namespace SuperDataLib
                 comm.CommandText = m_sql;
                 comm.Parameters.AddWithValue("@spbm", bm);
                 comm.Parameters.AddWithValue("@spmc", "%" + spmc + "%");
-                // The reader is not closed on the no-rows return or when an exception is thrown,
-                // so it keeps the connection busy.
-                OleDbDataReader privilege = comm.ExecuteReader();//获得记录结果集  
+                // The reader and the command are closed on every return path, including the
+                // no-rows return and when an exception is thrown.
+                using (comm)
+                using (OleDbDataReader privilege = comm.ExecuteReader())//获得记录结果集  
+                {
 
                 if (!privilege.HasRows)
                 {
@@ -249,6 +259,7 @@ namespace SuperDataLib
                 }
                 privilege.Close();
                 return spzlid;
+                }
 
             }
             catch (Exception e)
