@@ -22,9 +22,9 @@ namespace SuperDataLib
             {
                 //获取本月1日的字符串
                 string begindate = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + "01";
-                // This short date follows the current culture. The begin date does not, so the two
-                // formats can differ.
-                string enddate = DateTime.Now.ToShortDateString();
+                // The end date is written in invariant yyyy-MM-dd form so Jet reads it the same way
+                // under any culture.
+                string enddate = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                 // Sales rows store quantities as negatives, so the sum is negated to give a
                 // positive amount. Example: price 5 and quantity -3 give -15, shown as 15. The
                 // second subquery counts only this month, up to 23:59:59 today.
@@ -159,18 +159,20 @@ namespace SuperDataLib
                 string cmdstr=string.Format("SELECT sum((SELECT SUM(SPCK_Table.[SPXSJ]*SPCK_Table.[SPSL])*(-1) FROM SPCK_Table  where SPCK_Table.SPQTXS_id = SPQTXS_Table.id)) as [je]   FROM SPQTXS_Table inner join XSYXS_Table on SPQTXS_Table.id=XSYXS_Table.spqtxs_id where XSYXS_Table.xstime between #{0}# and #{1} 23:59:59# and XSYXS_Table.xsy_id={2} ", startdate, enddate, xsyid.ToString());
                 using (OleDbCommand cmd = new OleDbCommand(cmdstr, con))
                 {
-                    // This reader is not closed on the early return or on an exception.
-                    OleDbDataReader dr = cmd.ExecuteReader();
-                    if (!dr.HasRows) 
+                    // The reader is closed on every exit path, including the early return.
+                    using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
-                        return 0;
+                        if (!dr.HasRows) 
+                        {
+                            return 0;
+                        }
+                        //从第一行开始读取
+                        while(dr.Read()){
+                            je = Convert.ToDouble(dr["je"]);
+                        }
+                        dr.Close();
+                        return je;
                     }
-                    //从第一行开始读取
-                    while(dr.Read()){
-                        je = Convert.ToDouble(dr["je"]);
-                    }
-                    dr.Close();
-                    return je;
                 }
             }
             catch (Exception)
