@@ -270,7 +270,7 @@ namespace SuperDataLib
                     {
                         while (readTd.Read())
                         {
-                            kc = Convert.ToDouble(readTd["kc"]);
+                            kc = readTd["kc"] == DBNull.Value ? 0 : Convert.ToDouble(readTd["kc"]);
                         }
                     }
                 }
