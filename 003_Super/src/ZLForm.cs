@@ -1178,6 +1178,8 @@ namespace Super
                 {
 
                     sprkdataAllCortrol();
+                    spzlchang = false;
+                    spjgchang = false;
                     findsp = true;
                     return true;
                 }
