@@ -326,7 +326,8 @@ namespace Super
                 }
                 else
                 {
-                    GHScombo.SelectedIndex = GHScombo.FindString(GHScombo.Text);
+                    int ghsindex = GHScombo.FindStringExact(GHScombo.Text);
+                    GHScombo.SelectedIndex = ghsindex != -1 ? ghsindex : GHScombo.FindString(GHScombo.Text);
                     if (GHScombo.SelectedIndex == -1)
                     {
                         MessageBox.Show("没有找到该供货商!", "提示");
