@@ -128,6 +128,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -163,6 +164,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -197,6 +199,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -231,6 +234,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -265,6 +269,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -299,6 +304,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())

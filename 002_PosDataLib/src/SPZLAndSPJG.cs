@@ -144,6 +144,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -218,6 +219,7 @@ namespace PosDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())

@@ -334,6 +334,7 @@ namespace PosDataLib
 					OleDbDataReader reader = command.ExecuteReader();
 					if (!reader.HasRows)
 					{
+						reader.Close();
 						return 0;
 					}
 					while (reader.Read())
@@ -529,6 +530,7 @@ namespace PosDataLib
 					OleDbDataReader reader = command.ExecuteReader();
 					if (!reader.HasRows)
 					{
+						reader.Close();
 						return 0;
 					}
 					while (reader.Read())
@@ -584,6 +586,7 @@ namespace PosDataLib
 					OleDbDataReader  reader4 = command4.ExecuteReader();
 					if (!reader4.HasRows)
 					{
+						reader4.Close();
 						return 0;
 					}
 					while (reader4.Read())
@@ -654,6 +657,7 @@ namespace PosDataLib
 					OleDbDataReader reader = command.ExecuteReader ();
 					if (!reader.HasRows)
 					{
+						reader.Close();
 						return 0;
 					}
 					while (reader.Read())
@@ -687,6 +691,7 @@ namespace PosDataLib
 					OleDbDataReader reader =command.ExecuteReader ();
 					if (!reader.HasRows)
 					{
+						reader.Close();
 						return 0;
 					}
 					while (reader.Read())
@@ -764,6 +769,7 @@ namespace PosDataLib
 					OleDbDataReader reader = conm.ExecuteReader();
 					if (!reader.HasRows)
 					{
+						reader.Close();
 						return 0;
 					}
 					while (reader.Read())

@@ -125,6 +125,7 @@ namespace SuperDataLib
                     // insert itself affects no rows.
                     if (!readTd.HasRows)
                     {
+                        readTd.Close();
                         return 0;
                     }
                     while (readTd.Read())
@@ -300,6 +301,7 @@ namespace SuperDataLib
                     // treat 0 as having no receipt.
                     if ( !readTd.HasRows)
                     {
+                        readTd.Close();
                         return 0;
                     }
                     while (readTd.Read())

@@ -126,6 +126,7 @@ namespace SuperDataLib
                     OleDbDataReader myReader_DBMCGX = cmd.ExecuteReader();
                     if (!myReader_DBMCGX.HasRows)
                     {
+                        myReader_DBMCGX.Close();
                         return 0;
                     }
                     while (myReader_DBMCGX.Read())
@@ -216,6 +217,7 @@ namespace SuperDataLib
                     OleDbDataReader myReader_DBMCGX = InsertCommand1.ExecuteReader();
                     if (!myReader_DBMCGX.HasRows)
                     {
+                        myReader_DBMCGX.Close();
                         return 0;
                     }
                     while (myReader_DBMCGX.Read())

@@ -171,6 +171,7 @@ namespace SuperDataLib
                     OleDbDataReader myReader_DBMCGX = InsertCommand1.ExecuteReader();
                     if (!myReader_DBMCGX.HasRows)
                     {
+                        myReader_DBMCGX.Close();
                         return 0;
                     }
                     while (myReader_DBMCGX.Read())

@@ -152,6 +152,7 @@ namespace SuperDataLib
                     OleDbDataReader thsdr = thsCmd.ExecuteReader();
                     if (!thsdr.HasRows)
                     {
+                        thsdr.Close();
                         return 0;
                     }
                     while (thsdr.Read())
@@ -204,6 +205,7 @@ namespace SuperDataLib
                     OleDbDataReader thsdr = thsCmd.ExecuteReader();
                     if (!thsdr.HasRows)
                     {
+                        thsdr.Close();
                         return 0;
                     }
                     while (thsdr.Read())

@@ -619,6 +619,7 @@ namespace SuperDataLib
 					System.Data.OleDb.OleDbDataReader Reader=cmd.ExecuteReader();	
 					if(!Reader.HasRows)
 					{
+						Reader.Close();
 						return 0;
 					}
 					while(Reader.Read())
@@ -861,6 +862,7 @@ namespace SuperDataLib
 					System.Data.OleDb.OleDbDataReader Reader=cmd.ExecuteReader();
 					if(!Reader.HasRows)
 					{
+						Reader.Close();
 						return 0;
 					}
 					while(Reader.Read())

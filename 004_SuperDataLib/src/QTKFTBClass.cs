@@ -82,6 +82,7 @@ namespace SuperDataLib
                 OleDbDataReader myReader = DBcommand.ExecuteReader();
                 if (myReader.HasRows == false)
                 {
+                    myReader.Close();
                     return 0;
                 }
                 if (myReader.Read() == true && !(myReader["zye"] is DBNull))
@@ -111,6 +112,7 @@ namespace SuperDataLib
                     OleDbDataReader myReader = dt_com.ExecuteReader();
                     if (myReader.HasRows == false)
                     {
+                        myReader.Close();
                         return 0;
                     }
                     while (myReader.Read())

@@ -158,6 +158,7 @@ namespace  SuperDataLib
 
                 if (!reader.HasRows)
                 {
+                    reader.Close();
                     return 0;
                 }
                 else
@@ -202,6 +203,7 @@ namespace  SuperDataLib
 
                 if (!reader.HasRows)
                 {
+                    reader.Close();
                     return 0;
                 }
                 else
@@ -245,6 +247,7 @@ namespace  SuperDataLib
 
                 if (!reader.HasRows)
                 {
+                    reader.Close();
                     return 0;
                 }
                 else
@@ -285,6 +288,7 @@ namespace  SuperDataLib
 
                 if (!reader.HasRows)
                 {
+                    reader.Close();
                     return 0;
                 }
                 else

@@ -635,8 +635,9 @@ namespace SuperDataLib
                 OleDbDataReader dr = cmd.ExecuteReader();
                 if (!dr.HasRows)
                 {
-                    // The reader is not closed on this path or on the exception path. With OleDb,
-                    // a reader left open on the connection can block later commands on it.
+                    // The reader is not closed on the exception path. With OleDb, a reader left
+                    // open on the connection can block later commands on it.
+                    dr.Close();
                     return false;
                 }
                 // Every matching row overwrites the same fields. When several products share a
@@ -924,6 +925,7 @@ namespace SuperDataLib
                 OleDbDataReader dr = cmd.ExecuteReader();
                 if (!dr.HasRows)
                 {
+                    dr.Close();
                     return 0;
                 }
                 if (dr.Read())
@@ -1002,6 +1004,7 @@ namespace SuperDataLib
                 OleDbDataReader dr = cmd.ExecuteReader();
                 if (!dr.HasRows)
                 {
+                    dr.Close();
                     return 0;
                 }
                 if (dr.Read())
@@ -1059,7 +1062,8 @@ namespace SuperDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
-                        // This return and any exception leave the reader open.
+                        // Any exception leaves the reader open.
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -1123,6 +1127,7 @@ namespace SuperDataLib
                     
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     if (dr.Read())

@@ -236,6 +236,7 @@ namespace SuperDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while(dr.Read())
@@ -280,6 +281,7 @@ namespace SuperDataLib
                     OleDbDataReader dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
@@ -320,6 +322,7 @@ namespace SuperDataLib
                     dr = cmd.ExecuteReader();
                     if (!dr.HasRows)
                     {
+                        dr.Close();
                         return 0;
                     }
                     while (dr.Read())
