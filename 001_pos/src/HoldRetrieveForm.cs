@@ -247,8 +247,7 @@ namespace pos
                             break;
                         }
                        // rindex_qd indexes the grid directly, so grid rows must keep the table's
-                       // order, which is why columns are not sortable. Making this row current
-                       // lets the Delete below remove it.
+                       // order, which is why columns are not sortable.
                        this.GQDdataGridView.CurrentCell = this.GQDdataGridView.Rows[rindex_qd].Cells[0];
                        // Column 1 is the receipt number bound to LSH.
                        string lsh = this.GQDdataGridView.Rows[rindex_qd].Cells[1].FormattedValue.ToString();
