@@ -155,16 +155,16 @@ namespace PosDataLib
                     cmd.Parameters.Add("@GDH", OleDbType.Integer, 4, "GDH").Value = gdh;
                     using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
-                    if (!dr.HasRows)
-                    {
-                        return 0;
-                    }
-                    while (dr.Read())
-                    {
-                        hyid = Convert.ToInt32(dr["hyid"]);
-                    }
-                    dr.Close();
-                    return hyid;
+                        if (!dr.HasRows)
+                        {
+                            return 0;
+                        }
+                        while (dr.Read())
+                        {
+                            hyid = Convert.ToInt32(dr["hyid"]);
+                        }
+                        dr.Close();
+                        return hyid;
                     }
                 }
             }

@@ -46,20 +46,20 @@ namespace SuperDataLib
                     dataRead = cmd.ExecuteReader();
                     using (dataRead)
                     {
-                    if (!dataRead.HasRows)
-                    {
-                        return false;
-                    }
-                    while (dataRead.Read())
-                    {
-                        mc = Convert.ToString(dataRead["spmc"]);
-                        tm = Convert.ToString(dataRead["sptm"]);
-                        dw = Convert.ToString(dataRead["spdw"]);
-                        bm = Convert.ToString(dataRead["spbm"]);
-                        kc = Convert.ToDouble(dataRead["zkc"]);
-                    }
-                    dataRead.Close();
-                    return true;
+                        if (!dataRead.HasRows)
+                        {
+                            return false;
+                        }
+                        while (dataRead.Read())
+                        {
+                            mc = Convert.ToString(dataRead["spmc"]);
+                            tm = Convert.ToString(dataRead["sptm"]);
+                            dw = Convert.ToString(dataRead["spdw"]);
+                            bm = Convert.ToString(dataRead["spbm"]);
+                            kc = Convert.ToDouble(dataRead["zkc"]);
+                        }
+                        dataRead.Close();
+                        return true;
                     }
                 }
 

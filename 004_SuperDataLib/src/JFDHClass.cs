@@ -83,21 +83,21 @@ namespace SuperDataLib
                     cmd.Parameters.Add("@spmc", OleDbType.VarWChar).Value = "%" + sptm + "%";
                     using (OleDbDataReader reader = cmd.ExecuteReader())
                     {
-                    if (!reader.HasRows)
-                    {
-                        return 0;
-                    }
-                    while (reader.Read())
-                    {
+                        if (!reader.HasRows)
+                        {
+                            return 0;
+                        }
+                        while (reader.Read())
+                        {
                         
-                        id = Convert.ToInt32(reader["id"]);
-                        mc = reader["spmc"].ToString();
-                        bm = reader["spbm"].ToString();
-                        sj = Convert.ToDouble(reader["SPLSJ"]);
-                        spjgid = Convert.ToInt32(reader["dqjg_id"]);
+                            id = Convert.ToInt32(reader["id"]);
+                            mc = reader["spmc"].ToString();
+                            bm = reader["spbm"].ToString();
+                            sj = Convert.ToDouble(reader["SPLSJ"]);
+                            spjgid = Convert.ToInt32(reader["dqjg_id"]);
   
-                    }
-                    return id;
+                        }
+                        return id;
                     }
                 }
             }

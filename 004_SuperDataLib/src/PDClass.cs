@@ -174,43 +174,43 @@ namespace SuperDataLib
                 cmd.CommandText=sql;
                 using (OleDbDataReader dbrd=cmd.ExecuteReader())
                 {
-                if (!dbrd.HasRows)
-                {
-                    return null;
-                }
-                // If several rows come back, the last one read fills the row.
-                while (dbrd.Read())
-                {
-                    dr["spzl_id"] = Convert.ToInt32(dbrd["id"]);
-                    if(Convert.IsDBNull(dbrd["spmc"])){
-                        dr["spmc"] = DBNull.Value;
-                    }else
-                     dr["spmc"] = Convert.ToString(dbrd["spmc"]);
-                     if (Convert.IsDBNull(dbrd["sptm"]))
-                     {
-                         dr["sptm"] = DBNull.Value;
-                     }
-                     else
-                         dr["sptm"] = Convert.ToString(dbrd["sptm"]);
-                     if (Convert.IsDBNull(dbrd["spdw"]))
-                     {
-                         dr["spdw"] =DBNull.Value;
-                     }
-                     else
-                         dr["spdw"] = Convert.ToString(dbrd["spdw"]);
-                     if (Convert.IsDBNull(dbrd["kc"]))
-                     {
-                         dr["kc"] = 0;
-                     }
-                     else
-                          dr["kc"] = Convert.ToDouble(dbrd["kc"]);
-                     // A new row starts with nothing counted. InsertPDTable then adds the first
-                     // quantity.
-                     dr["pdsl"] = 0; 
-                     dr["pfsl"] = 0;
-                     dr["gx"] = false;
-                }
-                return dr;
+                    if (!dbrd.HasRows)
+                    {
+                        return null;
+                    }
+                    // If several rows come back, the last one read fills the row.
+                    while (dbrd.Read())
+                    {
+                        dr["spzl_id"] = Convert.ToInt32(dbrd["id"]);
+                        if(Convert.IsDBNull(dbrd["spmc"])){
+                            dr["spmc"] = DBNull.Value;
+                        }else
+                         dr["spmc"] = Convert.ToString(dbrd["spmc"]);
+                         if (Convert.IsDBNull(dbrd["sptm"]))
+                         {
+                             dr["sptm"] = DBNull.Value;
+                         }
+                         else
+                             dr["sptm"] = Convert.ToString(dbrd["sptm"]);
+                         if (Convert.IsDBNull(dbrd["spdw"]))
+                         {
+                             dr["spdw"] =DBNull.Value;
+                         }
+                         else
+                             dr["spdw"] = Convert.ToString(dbrd["spdw"]);
+                         if (Convert.IsDBNull(dbrd["kc"]))
+                         {
+                             dr["kc"] = 0;
+                         }
+                         else
+                              dr["kc"] = Convert.ToDouble(dbrd["kc"]);
+                         // A new row starts with nothing counted. InsertPDTable then adds the first
+                         // quantity.
+                         dr["pdsl"] = 0; 
+                         dr["pfsl"] = 0;
+                         dr["gx"] = false;
+                    }
+                    return dr;
                 }
             }
             catch (Exception e)

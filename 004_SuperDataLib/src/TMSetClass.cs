@@ -211,54 +211,54 @@ namespace SuperDataLib
                 using (OleDbDataReader privilege = comm.ExecuteReader())//获得记录结果集  
                 {
 
-                if (!privilege.HasRows)
-                {
-                    return 0;
-                }
-
-                while (privilege.Read())
-                {
-                    //从记录结果集中获得相关信息
-                    spzlid = Convert.ToInt32(privilege["id"]);
-                    if (Convert.IsDBNull(privilege["spmc"]))
+                    if (!privilege.HasRows)
                     {
-                        spmc = null;
-                    }
-                    else
-                    {
-                        spmc = Convert.ToString(privilege["spmc"]);
-
-                    }
-                    if (Convert.IsDBNull(privilege["SPDQZKJ"]))
-                    {
-                        spxsj = 0;
-                    }
-                    else
-                    {
-                        spxsj = Convert.ToDouble(privilege["SPDQZKJ"]);
+                        return 0;
                     }
 
-                    if (Convert.IsDBNull(privilege["spdw"]))
+                    while (privilege.Read())
                     {
-                        spdw = null;
-                    }
-                    else
-                    {
-                        spdw = Convert.ToString(privilege["spdw"]);
-                    }
-                    if (Convert.IsDBNull(privilege["spbm"]))
-                    {
-                        bm = null;
-                    }
-                    else
-                    {
-                        bm = Convert.ToString(privilege["spbm"]);
+                        //从记录结果集中获得相关信息
+                        spzlid = Convert.ToInt32(privilege["id"]);
+                        if (Convert.IsDBNull(privilege["spmc"]))
+                        {
+                            spmc = null;
+                        }
+                        else
+                        {
+                            spmc = Convert.ToString(privilege["spmc"]);
+
+                        }
+                        if (Convert.IsDBNull(privilege["SPDQZKJ"]))
+                        {
+                            spxsj = 0;
+                        }
+                        else
+                        {
+                            spxsj = Convert.ToDouble(privilege["SPDQZKJ"]);
+                        }
+
+                        if (Convert.IsDBNull(privilege["spdw"]))
+                        {
+                            spdw = null;
+                        }
+                        else
+                        {
+                            spdw = Convert.ToString(privilege["spdw"]);
+                        }
+                        if (Convert.IsDBNull(privilege["spbm"]))
+                        {
+                            bm = null;
+                        }
+                        else
+                        {
+                            bm = Convert.ToString(privilege["spbm"]);
+
+                        }
 
                     }
-
-                }
-                privilege.Close();
-                return spzlid;
+                    privilege.Close();
+                    return spzlid;
                 }
 
             }
