@@ -396,8 +396,8 @@ namespace Super
         }
         /// <summary>
         /// spzlchang is set by the product boxes and spjgchang by the price boxes and the points
-        /// box, through the TextChanged and CheckedChanged wiring in the designer. Savebut_Click uses the two flags to decide which
-        /// writes to make.
+        /// box, through the TextChanged and CheckedChanged wiring in the designer. Savebut_Click
+        /// uses the two flags to decide which writes to make.
         /// </summary>
         private bool spzlchang = false;
         private bool spjgchang = false;
