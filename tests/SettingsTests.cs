@@ -117,6 +117,24 @@ namespace SuperMarket.Tests
         }
 
         [Fact]
+        public void PeriodRollUpSummarisesAProductWithoutAPriceRecord()
+        {
+            OleDbConnection con = TestDb.Open();
+            new OleDbCommand("INSERT INTO SPZL_Table (id, spmc, dqjg_id) VALUES (1, '可乐', NULL);"
+                + "INSERT INTO SPCK_Table (id, SPZL_id, SPXSJ, SPSL, CKYY, CKDateTime, SPQTXS_id) VALUES"
+                + " (1, 1, 3, 10, 2, '2026-01-01 08:00:00', 1), (2, 1, 4, -2, 1, '2026-01-05 09:00:00', 2);"
+                + "INSERT INTO CKLY_Table (CK_id, CKSL, SPZL_id, RK_id) VALUES (2, 2, 1, 1)", con).ExecuteNonQuery();
+            CleanClass clean = new CleanClass();
+            clean.con = con;
+
+            clean.AddCKTB(7, "2026-01-01", "2026-01-31");
+
+            Assert.Equal(-2.0, Scalar(con, "select SPSL from SPCK_Table where CKYY=1"));
+            Assert.Equal(0, Convert.ToInt32(Scalar(con, "select count(*) from CKLY_Table where CK_id=0")));
+            Assert.Equal(2.0, Scalar(con, "select CKSL from CKLY_Table where CK_id=(select id from SPCK_Table where CKYY=1)"));
+        }
+
+        [Fact]
         public void BackupSettingsWrittenToSetXmlAreWhatTheExitBackupReads()
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "db", "Set.xml"), Path.Combine(Application.StartupPath, "Set.xml"), true);

@@ -145,7 +145,7 @@ namespace SuperDataLib
         }
         /// <summary>
         /// Writes one summary sales line for row shtablerow of spzl_table and returns its id
-        /// (max(id)), or 0 when the row is skipped or fails.
+        /// (max(id)), or 0 when it fails.
         /// </summary>
         private int InsterSPCK(int shtablerow,int kfid,int ygh,string starttime,string endtime)
         {
@@ -160,10 +160,9 @@ namespace SuperDataLib
                 {
                     InsertCommand1.Parameters.Add("@SPZL_id", OleDbType.Integer, 4, "SPZL_id").Value = spzl_table.Rows[shtablerow]["SPZL_id"];
                     int spjg_id = GetJGID(Convert.ToInt32(spzl_table.Rows[shtablerow]["SPZL_id"]));
-                    // A product without a price record gets no summary line.
-                    if (spjg_id == 0)
-                        return 0;
-                    InsertCommand1.Parameters.Add("@SPJG_id", OleDbType.Integer, 4, "SPJG_id").Value = spjg_id;
+                    // A product without a price record still gets its summary line, with no price
+                    // id, because its sales lines are already deleted.
+                    InsertCommand1.Parameters.Add("@SPJG_id", OleDbType.Integer, 4, "SPJG_id").Value = spjg_id == 0 ? (object)DBNull.Value : spjg_id;
                     if (Convert.ToDouble(spzl_table.Rows[shtablerow]["sl"]) != 0)
                     {
 
@@ -303,6 +302,9 @@ namespace SuperDataLib
             {
                 // Every summary line is booked to KF_id 1 and dated at enddate.
                 int spck_id = InsterSPCK(i,1,ygh, startdate,enddate);
+                // A failed summary line gets no batch link either.
+                if (spck_id == 0)
+                    continue;
                 int spzl_id = Convert.ToInt32(spzl_table.Rows[i]["SPZL_id"]);
                 double sl =Convert.ToDouble(spzl_table.Rows[i]["sl"]);
                 int rk_id = Convert.ToInt32(spzl_table.Rows[i]["RK_id"]);
