@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
+using System.Threading.Tasks;
 using SuperDataLib;
 using Xunit;
 
@@ -117,6 +118,23 @@ namespace SuperMarket.Tests
             Assert.Equal(8.0, Convert.ToDouble(mx.Rows[0]["XJ"]), 2);
             spck.DelCK(id);
             Assert.Equal(0, xs.GetLSDTB(Today, Today, null, null, 0).Rows.Count);
+        }
+
+        [Fact]
+        public void SaleLineTurnedIntoAReturnEndsWhenItsStockLinksCannotBeWritten()
+        {
+            int spqtxs_id;
+            XSClass xs = new XSClass();
+            xs.con = Sold(out spqtxs_id);
+            Sell(xs.con, "LS2", "6901", 2, 0);
+            xs.GetLSMXTB(spqtxs_id);
+            int id = xs.GetRowSPCKidInLSMXTB(0);
+            // A lasting failure of the links to a receipt: the database writes none of them.
+            Exec(xs.con, "CREATE TRIGGER NoReceiptLinks BEFORE INSERT ON CKLY_Table WHEN NEW.RK_id<>0 BEGIN SELECT RAISE(IGNORE); END");
+            SPCKTBClass spck = new SPCKTBClass();
+            spck.con = xs.con;
+            Assert.True(Task.Run(() => spck.UpdataSPSL(id, 3)).Wait(10000));
+            Assert.Equal(-3.0, Convert.ToDouble(TillTests.Scalar(xs.con, "select sum(CKSL) from CKLY_Table where RK_id=0 and CK_id=" + id)));
         }
 
         [Fact]

@@ -210,7 +210,8 @@ namespace SuperDataLib
             double kcsl = 0;
             double cksl1 = cksl;
             // Each pass takes the receipt with the most quantity still issued against it. The loop
-            // ends when the quantity reaches zero or when no receipt has a positive total left.
+            // ends when the quantity reaches zero, when no receipt has a positive total left, or
+            // when an insert fails.
             while (cksl1 != 0)
             {
                 //sl输出此次出库的来源rk_id库存量为负，类型为进货里最多的
@@ -234,13 +235,14 @@ namespace SuperDataLib
                     //此次库存不够需要出库的总数量，增加此次来源数据库存都出库
                     cksl1 -= kcsl;
                     int aa = InsterCKLY(spck_id, spzl_id, kcsl, rk_id);
-                    // A failed insert leaves the receipt's total unchanged, so the next pass picks
-                    // the same receipt again; the quantity is restored so that the amount is not
-                    // lost.
+                    // A failed insert leaves the receipt's total unchanged, so the next pass would
+                    // pick the same receipt again; the quantity is restored and the loop ends, and
+                    // the rest goes against RK_id 0 below.
                     if (aa == 0)
                     {
                         //如果添加不成功，恢复需要出库的数量
                         cksl1 += kcsl;
+                        break;
                     }
                 }
             }
