@@ -116,6 +116,9 @@ namespace SuperMarket.Tests
             DataTable mx = xs.GetLSMXTB(spqtxs_id);
             Assert.Equal(2.0, Convert.ToDouble(mx.Rows[0]["spslac"]), 2);
             Assert.Equal(8.0, Convert.ToDouble(mx.Rows[0]["XJ"]), 2);
+            xs.con.Close();
+            Assert.ThrowsAny<Exception>(() => spck.DelCK(id));
+            xs.con.Open();
             spck.DelCK(id);
             Assert.Equal(0, xs.GetLSDTB(Today, Today, null, null, 0).Rows.Count);
         }

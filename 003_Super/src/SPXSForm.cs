@@ -205,6 +205,7 @@ namespace Super
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "提示");
             }
         }
 

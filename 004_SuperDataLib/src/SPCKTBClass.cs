@@ -7,7 +7,8 @@ namespace  SuperDataLib
     {
         /// <summary>
         /// Every query uses this connection as given; callers must open it before calling any
-        /// method, and a closed connection makes the methods return 0 or do nothing.
+        /// method, and a closed connection makes the methods return 0 or do nothing (DelCK
+        /// passes the error on).
         /// </summary>
         public OleDbConnection con = null;
 
@@ -350,6 +351,8 @@ namespace  SuperDataLib
             }
             catch (Exception)
             {
+                // A failed delete is passed on to the caller.
+                throw;
             }        
 
         }
