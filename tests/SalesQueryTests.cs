@@ -141,6 +141,19 @@ namespace SuperMarket.Tests
         }
 
         [Fact]
+        public void MemberProductSalesCountEachLineOnceWhateverItsPaymentRows()
+        {
+            int spqtxs_id;
+            XSClass xs = new XSClass();
+            xs.con = Sold(out spqtxs_id);
+            int lsd = Sell(xs.con, "LS2", "6902", 2, 1);
+            Exec(xs.con, "INSERT INTO QYYL_Table (spqtxs_id, CLTime, ygh_id, ylje) VALUES (" + lsd + ", #" + Today + "#, 1, 3), (" + lsd + ", #" + Today + "#, 1, 2)");
+            Exec(xs.con, "INSERT INTO QTKF_Table (spqtxs_id, CLTime, ygh_id, hy_id, czje, czyy) VALUES (" + lsd + ", #" + Today + "#, 1, 1, -3, 3), (" + lsd + ", #" + Today + "#, 1, 1, -2, 3)");
+            Assert.Equal(2.0, Convert.ToDouble(xs.GetSPXSTB(Today, Today, null, 1, 2).Rows[0]["xssl"]), 2);
+            Assert.Equal(2.0, Convert.ToDouble(xs.GetSPXSTB(Today, Today, "6902", 1, 4).Rows[0]["xssl"]), 2);
+        }
+
+        [Fact]
         public void BestSellersOfAllAndOfACategory()
         {
             int spqtxs_id;
