@@ -136,6 +136,27 @@ namespace SuperMarket.Tests
         }
 
         [Fact]
+        public void DeletedStoredLineIsPassedOverWhenALaterLineIsEditedOrScannedAgain()
+        {
+            OleDbConnection con = TestDb.Open();
+            new OleDbCommand("INSERT INTO SPRKTemp_Table (id, spzl_id, spsl) VALUES (9, 99, 1)", con).ExecuteNonQuery();
+            SPRKClass sprkclass = new SPRKClass();
+            sprkclass.con = con;
+            DataTable tb = sprkclass.GetCurrentTB();
+            tb.Rows[0].Delete();
+            int id = NewProduct(sprkclass, "6901", "咖啡");
+            sprkclass.InsertTempTableForAuto(Line(sprkclass, id, 2.5, 1, 0));
+            sprkclass.InsertTempTableForAuto(Line(sprkclass, id, 2.5, 1, 0));
+            SPRKStruct sprkdata = new SPRKStruct();
+            Assert.True(sprkclass.GetTempTableRowData(1, ref sprkdata));
+            Assert.Equal(2.0, sprkdata.spsl);
+            sprkdata.spsl = 7;
+            sprkclass.InsertTempTable(sprkdata);
+            Assert.Equal(2, tb.Rows.Count);
+            Assert.Equal(7.0, (double)tb.Rows[1]["spsl"]);
+        }
+
+        [Fact]
         public void CommitReceivesTheRemainingLinesUnderTheClerk()
         {
             SPRKClass sprkclass = Receipt(TestDb.Open());

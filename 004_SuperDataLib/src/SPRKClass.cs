@@ -105,9 +105,8 @@ namespace SuperDataLib
                 }
                 else
                 {
-                    // A Detached or Deleted row ends the search here, so rows after it are never
-                    // compared.
-                    break;
+                    // A Detached or Deleted row is passed over, and the rows after it are compared.
+                    k++;
                 }
             }
             return row;
@@ -147,7 +146,7 @@ namespace SuperDataLib
                 }
                 else
                 {
-                    break;
+                    k++;
                 }
             }
             return row;
