@@ -131,6 +131,10 @@ namespace SuperMarket.Tests
             hytable.HYJFQL();
             Assert.Equal(300, hytable.GetHYZJF(id));
             Assert.Equal(300, hytable.GetHYYDHJF(id));
+            // A reset that the database refuses is not passed off as done.
+            hytable.SetZJF(id, 400);
+            new OleDbCommand("CREATE TRIGGER NoUpdate BEFORE UPDATE ON HY_Table BEGIN SELECT RAISE(ABORT, 'refused'); END", con).ExecuteNonQuery();
+            Assert.ThrowsAny<Exception>(() => hytable.HYJFQL());
         }
 
         [Fact]

@@ -234,7 +234,10 @@ namespace Super
                 hytable.HYJFQL();
                 UpdataHYKeepRow();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "提示");
+            }
         }
 
         //会员充值

@@ -1055,6 +1055,8 @@ namespace SuperDataLib
             }
             catch (Exception ex)
             {
+                // A failed reset is passed on to the caller.
+                throw;
             }
         }
  
