@@ -395,10 +395,10 @@ namespace pos
                     SMlabel.Text = null;
                     return;
                 }
-                // If no item starts with the typed text, FindString gives -1 and SelectedValue is
-                // null. Convert.ToInt32(null) is 0, which shows the error and keeps focus in the
-                // box.
-                XSYcombo.SelectedIndex = XSYcombo.FindString(XSYcombo.Text);
+                // If no number equals the typed text, FindStringExact gives -1 and SelectedValue
+                // is null. Convert.ToInt32(null) is 0, which shows the error and keeps focus in
+                // the box.
+                XSYcombo.SelectedIndex = XSYcombo.FindStringExact(XSYcombo.Text);
                 int index = Convert.ToInt32(XSYcombo.SelectedValue);
                 if (index == 0)
                 {
@@ -422,8 +422,9 @@ namespace pos
         }
 
         /// <summary>
-        /// Runs on every close, including cancel. A blank box gives 0; otherwise the first prefix
-        /// match supplies the id. A failed lookup leaves SalesmanId as it was.
+        /// Runs on every close, including cancel. A blank box gives 0; otherwise the number equal
+        /// to the text supplies the id, and an unknown number gives 0. A failed lookup leaves
+        /// SalesmanId as it was.
         /// </summary>
         private void KeySetClosing(Object sender, FormClosingEventArgs e)
         {
@@ -434,7 +435,7 @@ namespace pos
                     SalesmanId = 0;
                     return;
                 }
-                XSYcombo.SelectedIndex = XSYcombo.FindString(XSYcombo.Text);
+                XSYcombo.SelectedIndex = XSYcombo.FindStringExact(XSYcombo.Text);
                 SalesmanId = Convert.ToInt32(XSYcombo.SelectedValue);
             }
             catch (Exception er)
