@@ -133,7 +133,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        xjje = Convert.ToDouble(dr["je"]);
+                        xjje = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return xjje;
@@ -169,7 +169,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        xjje = Convert.ToDouble(dr["je"]);
+                        xjje = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return xjje;
@@ -204,7 +204,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        ylje = Convert.ToDouble(dr["je"]);
+                        ylje = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return ylje;
@@ -239,7 +239,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        kfje = Convert.ToDouble(dr["je"]);
+                        kfje = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return kfje;
@@ -274,7 +274,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        kftg = Convert.ToDouble(dr["je"]);
+                        kftg = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return kftg;
@@ -309,7 +309,7 @@ namespace PosDataLib
                     }
                     while (dr.Read())
                     {
-                        kfje = Convert.ToDouble(dr["je"]);
+                        kfje = dr["je"] == DBNull.Value ? 0 : Convert.ToDouble(dr["je"]);
                     }
                     dr.Close();
                     return kfje;
