@@ -64,6 +64,7 @@ namespace Super
                     stf.Close();
                     return;
                 });
+                return;
             }
             RegisterForm form2 = new RegisterForm(sp.database.con);
             form2.ShowDialog();
